@@ -1,4 +1,5 @@
 #pragma warning disable 108
+using PayrollClass;
 namespace UPLFileCreator {
     using System;
     using System.Collections.Generic;
@@ -8,7 +9,6 @@ namespace UPLFileCreator {
     using System.Windows.Forms;
     using System.Data.OleDb;
     using System.IO;
-    using PayrollClass;
     using System.Threading;
     
     
@@ -16,7 +16,7 @@ namespace UPLFileCreator {
         
         private PayrollClass.cs_message cs_msgposter=new PayrollClass.cs_message();
         private frm_record_searched frm_recsearched= new frm_record_searched();
-        private frm_record_error frm_recerr=new frm_record_error();
+        private frm_record_error_cash frm_recerr=new frm_record_error_cash();
 
         private string pbrCode;
         private string pbrName;

@@ -9,7 +9,9 @@ namespace UPLFileCreator
     public partial class frm_homeCorp : Form
     {
         private string config_path;
-        frm_mainScreenCash frm;
+        // Form1 (the fastbuck start) has the same setters as frm_mainScreenCash.
+        dynamic frm;
+        public bool fastbuck;
 
         public frm_homeCorp()
         {
@@ -225,7 +227,7 @@ namespace UPLFileCreator
         /// </summary>
         private void btn_paymentCash_Click(object sender, EventArgs e)
         {
-            frm = new frm_mainScreenCash();
+            frm = fastbuck ? (dynamic)new Form1() : new frm_mainScreenCash();
             frm.maintaining_branch = tMaintCash.Text.ToUpper();
             frm.company_name = tCompNameCash.Text.ToUpper();
             frm.BranchCode = tCodeCash.Text.ToUpper();
