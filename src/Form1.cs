@@ -202,9 +202,7 @@ namespace UPLFileCreator {
                 return;
             }
 
-            // Conversion happens before is_valid_amount runs, so a non-numeric amount throws here
-            // instead of showing "Invalid amount".
-            if (Convert.ToDouble(tAmount.Text) == 0) {
+            if (check_valid_amount(tAmount.Text) && Convert.ToDouble(tAmount.Text) == 0) {
                 show_message("Zero Amount not accepted!");
                 return;
             }
@@ -569,11 +567,12 @@ namespace UPLFileCreator {
                         PayrollClass.PayrollClass.getlength = getLength;
                         this.sFile.FileName = get_Filename(getLength);
                     }
-                    sFile.ShowDialog();
                     // The filter picks the output type. The last 3 characters of the chosen name
-                    // are swapped, so "PAY.txt" with filter 1 becomes "PAY.UPS".
-                    int num = sFile.FilterIndex;
-                    if (num.Equals(1)){
+                    // are swapped, so "PAY.txt" with filter 1 becomes "PAY.UPS". A cancelled
+                    // dialog takes the backup's name, which counts as a cancel below.
+                    if (sFile.ShowDialog() != DialogResult.OK) {
+                        this.sFile.FileName = get_Filename(PayrollClass.PayrollClass.tempo_ups);
+                    }else if (sFile.FilterIndex.Equals(1)){
                         PayrollClass.PayrollClass.extensionname="UPS";
                         this.sFile.FileName = (this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3)) + "UPS";
                     }else if (this.sFile.FilterIndex.Equals(2)){
@@ -663,7 +662,7 @@ namespace UPLFileCreator {
         /// </summary>
         private void btnDelete_Click(object sender, System.EventArgs e) {
             if (show_message_question("Are you sure you want to delete information?")){
-                dataGridView1.Rows.RemoveAt(rowindex);
+                dt.DefaultView[rowindex].Delete();
                 dt.AcceptChanges();
                 dataGridView1.Refresh();
                 show_message("Successfully Deleted");

@@ -118,10 +118,10 @@ namespace UPLFileCreator
         {
             if (show_message_question("Are you sure you want to delete information?"))
             {
-                // Removing the row through the grid removes the bound DataRow from dt.
+                // Deleting through the grid's view removes the DataRow shown at rowindex from dt.
                 // AcceptChanges then commits the deletion, so it does not count as a pending
                 // change in check_if_has_changes.
-                dataGridView1.Rows.RemoveAt(rowindex);
+                dt.DefaultView[rowindex].Delete();
                 dt.AcceptChanges();
                 dataGridView1.Refresh();
                 show_message("Successfully Deleted");            
@@ -1069,12 +1069,13 @@ namespace UPLFileCreator
                         sFile.FileName = get_Filename(XLSFastCheckFile.Replace(".XLS", ""));
                     }
 
-                    sFile.ShowDialog();
-
                     // FilterIndex is 1-based. The chosen type replaces the last three characters
                     // of the name. For example, "D:\out\PAY.ccc" becomes "D:\out\PAY.CCC". A
-                    // cancelled dialog leaves the suggested name.
-                    if ((sFile.FilterIndex.Equals(1)) == true)
+                    // cancelled dialog takes the working file's name, which counts as a cancel
+                    // below.
+                    if (sFile.ShowDialog() != DialogResult.OK)
+                        this.sFile.FileName = get_Filename(PayrollClass.PayrollClass.tempo_ups);
+                    else if ((sFile.FilterIndex.Equals(1)) == true)
                     {
                         PayrollClass.PayrollClass.extensionname = "CCC";
                         this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + ("CCC");

@@ -210,7 +210,7 @@ namespace UPLFileCreator
                 
                 // An 8-character date is taken as yyyyMMdd and shown as MM/dd/yyyy, for example
                 // 20240315 becomes 03/15/2024. Any other length is read as MMddyy, so 031524
-                // becomes 03/15/24.
+                // becomes 03/15/2024.
                 if (grdInvalidRec[3, e.RowIndex].Value.ToString().Length == 8)
                 {
                     cboPayDate.Text = grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2) + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(6, 2)
@@ -219,7 +219,7 @@ namespace UPLFileCreator
                 else
                 {
                     cboPayDate.Text = grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(0, 2) + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(2, 2)
-                        + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2);
+                        + "/20" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2);
                 }
                 
                 // A card value starting with "00" has those two characters dropped and the next 10
