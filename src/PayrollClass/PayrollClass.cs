@@ -81,7 +81,10 @@ namespace PayrollClass
             for (int i = 0; i < records.Count; i++)
             {
                 string[] f = records[i];
-                msg.send_message("Checking record " + (i + 1) + " of " + records.Count);
+                if (i % 100 == 0)
+                {
+                    msg.send_message("Checking record " + (i + 1) + " of " + records.Count);
+                }
                 validator.line_number = i + 1;
                 validator.line_value = string.Join(",", f);
                 validator.detail_code = f[0];
