@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using UPLFileCreator;
+using Payroll = PayrollClass.PayrollClass;
+
+/// <summary>
+/// Runs the program's screens in a working folder of their own, where its C:\ paths become plain
+/// names, as the README's start does.
+/// </summary>
+public abstract class ScreenTest : IDisposable
+{
+    public readonly string Folder = Path.Combine(Path.GetTempPath(), "upl-" + Guid.NewGuid().ToString("N"));
+    private readonly string previous = Environment.CurrentDirectory;
+    public static readonly DateTime PayDate = PayrollClassTests.PayDate;
+
+    protected ScreenTest()
+    {
+        Directory.CreateDirectory(Folder);
+        Environment.CurrentDirectory = Folder;
+    }
+
+    public void Dispose()
+    {
+        Environment.CurrentDirectory = previous;
+        Directory.Delete(Folder, true);
+    }
+
+    public string Write(string name, params string[] lines)
+    {
+        File.WriteAllLines(Path.Combine(Folder, name), lines);
+        return Path.Combine(Folder, name);
+    }
+
+    public static string Text(Control form, string name)
+    {
+        return Dialogs.Field<Control>(form, name).Text;
+    }
+
+    public static void Type(Control form, string name, string text)
+    {
+        Dialogs.Field<Control>(form, name).Text = text;
+    }
+
+    /// <summary>
+    /// Fills the home screen and presses Continue; the payment screen that opens is worked by
+    /// `work` and then closed. The rules answer the dialogs on the way (see Dialogs.Answer).
+    /// </summary>
+    public static List<string> Continue(bool fastbuck, Action<Form> work, params object[] rules)
+    {
+        using (frm_homeCorp home = new frm_homeCorp())
+        {
+            home.fastbuck = fastbuck;
+            home.Show();
+            Fill(home);
+            Action<Form> screen = form =>
+            {
+                try { work(form); }
+                finally { form.Close(); }
+            };
+            return Dialogs.Answer(() => Dialogs.Click(home, "btn_paymentCash_Click"),
+                rules.Concat(new object[] { fastbuck ? "Fastbuck" : "Upload File Generator", screen }).ToArray());
+        }
+    }
+
+    public static void Fill(frm_homeCorp home)
+    {
+        Type(home, "tAcctNoCash", "1234567890123");
+        Type(home, "tCompNameCash", "Contoso Payroll");
+        Type(home, "tNameCash", "1234");
+        Type(home, "tMaintCash", "Makati");
+        Type(home, "tCodeCash", "001");
+        Type(home, "tprepbyCash", "Ana");
+        Type(home, "tcheckCash", "Ben");
+        Type(home, "tapp1Cash", "Cy");
+        Type(home, "tapp2Cash", "Dee");
+        Dialogs.Field<DateTimePicker>(home, "dtDateCash").Value = DateTime.Today;
+    }
+
+    /// <summary>
+    /// What the screens' Browse does once a file is picked: the loader runs with the picked path.
+    /// </summary>
+    public static List<string> Load(Form screen, string path, params object[] rules)
+    {
+        Type(screen, "tDbFile", path);
+        Payroll.extensionname = path.Substring(path.Length - 3);
+        return Dialogs.Answer(() => Dialogs.Call(screen, "open_fastback_class", path), rules);
+    }
+
+    public static System.Data.DataTable Table(Form screen)
+    {
+        return Dialogs.Field<System.Data.DataTable>(screen, "dt");
+    }
+}
