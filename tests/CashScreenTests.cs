@@ -17,19 +17,6 @@ public class CashScreenTests : ScreenTest
             Fixed("002", "000000030000", "001234567893", Names("LIM", "JOSE")) }.Concat(extra).ToArray());
     }
 
-    /// <summary>
-    /// Add, then the last name, first name, amount and card number, then Save, answering Yes.
-    /// </summary>
-    public static System.Collections.Generic.List<string> Save(Form screen, params string[] fields)
-    {
-        Dialogs.Click(screen, "btnAdd_Click");
-        Type(screen, "tLName", fields[0]);
-        Type(screen, "tFname", fields[1]);
-        Type(screen, "tAmount", fields[2]);
-        Type(screen, "tAccountNo", fields[3]);
-        return Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to save", DialogResult.Yes);
-    }
-
     private static Action<Form> CloseInvalidDialog = form => Dialogs.Click(form, "cmdClose_Click");
 
     [Fact]

@@ -22,7 +22,7 @@ public abstract class ScreenTest : IDisposable
         Environment.CurrentDirectory = Folder;
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         Environment.CurrentDirectory = previous;
         Directory.Delete(Folder, true);
@@ -87,6 +87,19 @@ public abstract class ScreenTest : IDisposable
         Type(screen, "tDbFile", path);
         Payroll.extensionname = path.Substring(path.Length - 3);
         return Dialogs.Answer(() => Dialogs.Call(screen, "open_fastback_class", path), rules);
+    }
+
+    /// <summary>
+    /// Add, then the last name, first name, amount and card number, then Save, answering Yes.
+    /// </summary>
+    public static List<string> Save(Form screen, params string[] fields)
+    {
+        Dialogs.Click(screen, "btnAdd_Click");
+        Type(screen, "tLName", fields[0]);
+        Type(screen, "tFname", fields[1]);
+        Type(screen, "tAmount", fields[2]);
+        Type(screen, "tAccountNo", fields[3]);
+        return Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to save", DialogResult.Yes);
     }
 
     public static System.Data.DataTable Table(Form screen)

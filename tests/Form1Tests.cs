@@ -1,0 +1,157 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Payroll = PayrollClass.PayrollClass;
+using static PayrollClassTests;
+
+public class Form1Tests : ScreenTest
+{
+    private string Ups()
+    {
+        return Write("PAY.UPS",
+            Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN")),
+            Fixed("001", "000000250050", "0012345678901235", Names("SANTOS", "MARIA")),
+            Fixed("001", "000000010000", "001234567890123X", Names("REYES", "ANA")));
+    }
+
+    private static readonly object[] KeepFileDate = { "Invalid Account/s", (Action<Form>)(form => Dialogs.Click(form, "cmdClose_Click")),
+        "Discard these", DialogResult.Yes, "Do you want to edit", DialogResult.No };
+
+    [Fact]
+    public void Browse_LoadsUpsTxtAndXls_WithTheInvalidDialogAndBothDateAnswers()
+    {
+        string ups = Ups();
+        string txt = Write("PAY.TXT", "001,001,1234," + PayDate.ToString("yyyyMMdd") + ",1500.00,1234567890123,DELA CRUZ,JUAN");
+        Continue(true, screen =>
+        {
+            var seen = Load(screen, ups, KeepFileDate);
+            Assert.Contains("Invalid Account/s", seen);
+            Assert.Equal("Total amount: 4,000.50", Text(screen, "LBLAMOUNT"));
+            Assert.Equal("C:\\UPL_FILE_FOLDER\\PAY01234_" + PayDate.ToString("MMddyy") + ".UPS", Payroll.tempo_ups);
+
+            Payroll.export_to_file_pde.export_to_file(Table(screen), Path.Combine(Folder, "PAY.XLS"));
+            Load(screen, Path.Combine(Folder, "PAY.XLS"), "Do you want to edit", DialogResult.Yes);
+            Assert.Equal(new[] { "0012345678901234", "0012345678901235" }, Table(screen).Rows.Cast<DataRow>().Select(r => r["AccountNo"]));
+            // The No answer above made the file's date the screen's date.
+            Assert.All(Table(screen).Rows.Cast<DataRow>(), r => Assert.Equal(PayDate.ToString("MM/dd/yyyy"), r["Date"]));
+
+            Load(screen, txt, "Do you want to edit", DialogResult.No);
+            Assert.Equal("Total number of Record(s): 1", Text(screen, "lblCount"));
+        });
+    }
+
+    [Fact]
+    public void AddUpdateDelete_RefuseEachWrongField_AndKeepCountAndTotal()
+    {
+        string ups = Ups();
+        Continue(true, screen =>
+        {
+            Load(screen, ups, KeepFileDate);
+            string[][] refusals =
+            {
+                new[] { "PENDUKO", "PEDRO", "", "1234567890123", "Blank Amount not accepted!" },
+                new[] { "PENDUKO", "PEDRO", "0", "1234567890123", "Zero Amount not accepted!" },
+                new[] { "PENDUKO", "PEDRO", "abc", "1234567890123", "Invalid amount" },
+                new[] { "PENDUKO", "PEDRO", "100", "", "Blank Account Number not accepted!" },
+                new[] { "PENDUKO", "PEDRO", "100", "123456789", "Invalid Account Number" },
+                new[] { "PENDUKO", "PEDRO", "100", "12345678901235", "Account 12345678901235 already exist. Duplicate Account Number not allowed!" },
+            };
+            foreach (string[] r in refusals)
+                Assert.Equal(r[4], Save(screen, r).Last());
+            Save(screen, "PENDUKO", "PEDRO", "100", "1234567890123");
+            Assert.Equal("0001234567890123", Table(screen).Rows[2]["AccountNo"]);
+
+            Dialogs.Call(screen, "dataGridView1_CellContentClick_1", null, new DataGridViewCellEventArgs(0, 1));
+            Assert.Equal("MARIA", Text(screen, "tFname"));
+            Type(screen, "tAmount", "2000");
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to update", DialogResult.Yes);
+            Assert.Equal("2,000.00", Table(screen).Rows[1]["Amount"]);
+
+            Dialogs.Call(screen, "dataGridView1_CellContentClick_1", null, new DataGridViewCellEventArgs(0, 0));
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnDelete_Click"), "Are you sure", DialogResult.Yes);
+            Assert.Equal("Total number of Record(s): 2", Text(screen, "lblCount"));
+            Assert.Equal("Total amount: 2,100.00", Text(screen, "LBLAMOUNT"));
+        });
+    }
+
+    [Fact]
+    public void Search_ByAccountAndByLastName_SelectsThePickedPayee_AndRefusesBadInput()
+    {
+        string ups = Ups();
+        Func<int, string, string, Action<Form>> search = (by, text, expected) => form =>
+        {
+            Dialogs.Field<ComboBox>(form, "cboSearchBy").SelectedIndex = by;
+            Type(form, "txtSearchRecord", text);
+            Assert.Equal(new[] { expected }, Dialogs.Answer(() => Dialogs.Click(form, "cmdSearch_Click")));
+            if (expected == "1 record(s) found!")
+                Dialogs.Call(form, "grdRecordSearched_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
+            else
+                form.Close();
+        };
+        Continue(true, screen =>
+        {
+            Load(screen, ups, KeepFileDate);
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", search(0, "0012345678901235", "1 record(s) found!"));
+            Assert.Equal(1, Dialogs.Field<int>(screen, "rowindex"));
+            Assert.Equal("SANTOS", Text(screen, "tLName"));
+            Type(screen, "tAmount", "10");
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to update", DialogResult.Yes);
+            Assert.Equal("10.00", Table(screen).Rows[1]["Amount"]);
+
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", search(1, "dela", "1 record(s) found!"));
+            Assert.Equal(0, Dialogs.Field<int>(screen, "rowindex"));
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
+                search(0, "", "Please input Employee's Account Number to search!"));
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
+                search(0, "12a", "Account Number must be in numeric format!"));
+        });
+    }
+
+    [Fact]
+    public void SavePaymentFile_InEachFilterLayout_LoadsBack_AndACancelledDialogWritesNoCopy()
+    {
+        string ups = Ups();
+        Continue(true, screen =>
+        {
+            Load(screen, ups, KeepFileDate);
+            var seen = Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", DialogResult.Cancel);
+            Assert.Equal("Exporting of File cancelled!", seen.Last());
+            Assert.Empty(Directory.GetFiles(Folder).Select(Path.GetFileName).Where(n => !n.StartsWith("C:\\") && n != "PAY.UPS"));
+
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", Dialogs.File(Path.Combine(Folder, "COPY"), 1));
+            Assert.Equal(File.ReadAllLines(ups).Take(2), File.ReadAllLines(Path.Combine(Folder, "COPY.UPS")));
+            Assert.Equal(File.ReadAllLines(ups).Take(2), File.ReadAllLines(Payroll.tempo_ups));
+
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", Dialogs.File(Path.Combine(Folder, "COPY"), 2));
+            string[] txt = File.ReadAllLines(Path.Combine(Folder, "COPY.TXT"));
+            Assert.Equal("001,001,1234," + PayDate.ToString("yyyyMMdd") + ",1500.00,0012345678901234,DELA CRUZ,JUAN", txt[0]);
+            Assert.Equal(txt, File.ReadAllLines(Payroll.tempo_txt));
+            Assert.Equal(2, PayrollClassTests.Load(Path.Combine(Folder, "COPY.TXT")).Tables["dtPayroll"].Rows.Count);
+        });
+    }
+
+    [Fact]
+    public void ViewPaymentReport_ShowsThePayees_AndBackAsksOnlyWithPendingChanges()
+    {
+        string ups = Ups();
+        int shown = -1;
+        Continue(true, screen =>
+        {
+            Load(screen, ups, KeepFileDate);
+            Dialogs.Answer(() => Dialogs.Click(screen, "button2_Click"), "Payroll Master List", (Action<Form>)(report =>
+            {
+                shown = report.Controls[0].Controls.OfType<DataGridView>().Single().Rows.Count;
+                report.Close();
+            }));
+            Table(screen).Rows[0]["Amount"] = "1.00";
+            Assert.Single(Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.No));
+            Assert.True(screen.Visible);
+            Assert.Single(Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.Yes));
+            Assert.False(screen.Visible);
+        });
+        Assert.Equal(2, shown);
+    }
+}
