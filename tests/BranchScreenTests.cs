@@ -102,7 +102,7 @@ public class BranchScreenTests : ScreenTest
         Browse(txt);
         var seen = Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", DialogResult.Cancel);
         Assert.Equal("Exporting of File cancelled!", seen.Last());
-        Assert.Empty(Directory.GetFiles(Folder).Select(Path.GetFileName).Where(n => !n.StartsWith("C:\\") && !n.StartsWith("PAY.")));
+        Assert.DoesNotContain(Directory.GetFiles(Folder).Select(Path.GetFileName), n => !n.StartsWith("C:\\") && !n.StartsWith("PAY."));
 
         Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", Dialogs.File(Path.Combine(Folder, "CONVERTED")));
         string expected = "0017771234" + Fixed("001", "000000150000", "0012345678901230", Names("PAYEE0", "JUAN")).Substring(10);
@@ -115,16 +115,9 @@ public class BranchScreenTests : ScreenTest
     public void Search_ByAccountAndByLastName_SelectsThePickedRow()
     {
         Browse(Ups("PAY.UPS", "001", "001", "001"));
-        Func<int, string, Action<Form>> pick = (by, text) => form =>
-        {
-            Dialogs.Field<ComboBox>(form, "cboSearchBy").SelectedIndex = by;
-            Type(form, "txtSearchRecord", text);
-            Dialogs.Answer(() => Dialogs.Click(form, "cmdSearch_Click"));
-            Dialogs.Call(form, "grdRecordSearched_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
-        };
-        Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", pick(0, "0012345678901232"));
+        Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", Search(0, "0012345678901232", "1 record(s) found!"));
         Assert.Equal(2, Dialogs.Field<int>(screen, "rowindex"));
-        Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", pick(1, "PAYEE1"));
+        Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", Search(1, "PAYEE1", "1 record(s) found!"));
         Assert.Equal(1, Dialogs.Field<int>(screen, "rowindex"));
         Assert.True(Dialogs.Field<DataGridView>(screen, "dataGridView1")[0, 1].Selected);
     }

@@ -153,32 +153,22 @@ public class CashScreenTests : ScreenTest
     public void Search_ByCardAndByLastName_SelectsThePickedPayee_AndRefusesBadInput()
     {
         string path = Ccc();
-        Func<int, string, string[], Action<Form>> search = (by, text, expected) => form =>
-        {
-            Dialogs.Field<ComboBox>(form, "cboSearchBy").SelectedIndex = by;
-            Type(form, "txtSearchRecord", text);
-            Assert.Equal(expected, Dialogs.Answer(() => Dialogs.Click(form, "cmdSearch_Click")));
-            if (expected[0].EndsWith("found!") && !expected[0].StartsWith("No"))
-                Dialogs.Call(form, "grdRecordSearched_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
-            else
-                form.Close();
-        };
         Continue(false, screen =>
         {
             Load(screen, path, "Invalid Account/s", CloseInvalidDialog, "Discard these", DialogResult.Yes, "Do you want to edit", DialogResult.Yes);
-            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records", search(0, "001234567891", new[] { "1 record(s) found!" }));
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records", Search(0, "001234567891", "1 record(s) found!"));
             Assert.Equal(1, Dialogs.Field<int>(screen, "rowindex"));
             Assert.Equal("1234567891", Text(screen, "tAccountNo"));
             Assert.Equal("Update", Text(screen, "btnSave"));
 
-            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records", search(1, "dela", new[] { "1 record(s) found!" }));
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records", Search(1, "dela", "1 record(s) found!"));
             Assert.Equal(0, Dialogs.Field<int>(screen, "rowindex"));
             Assert.Equal("JUAN", Text(screen, "tFname"));
 
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records",
-                search(0, "", new[] { "Please input Employee's Account Number to search!" }));
+                Search(0, "", "Please input Employee's Account Number to search!"));
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records",
-                search(0, "12a", new[] { "Account Number must be in numeric format!" }));
+                Search(0, "12a", "Account Number must be in numeric format!"));
         });
     }
 
@@ -192,7 +182,7 @@ public class CashScreenTests : ScreenTest
             Load(screen, path, "Invalid Account/s", CloseInvalidDialog, "Discard these", DialogResult.Yes, "Do you want to edit", DialogResult.No);
             var seen = Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", DialogResult.Cancel);
             Assert.Equal("Exporting of File cancelled!", seen.Last());
-            Assert.Empty(Directory.GetFiles(Folder).Select(Path.GetFileName).Where(n => !n.StartsWith("C:\\") && n != "PAY.CCC"));
+            Assert.DoesNotContain(Directory.GetFiles(Folder).Select(Path.GetFileName), n => !n.StartsWith("C:\\") && n != "PAY.CCC");
 
             seen = Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", Dialogs.File(copy));
             Assert.Equal("You exported the file to: " + copy + ".CCC", seen.Last());

@@ -23,22 +23,21 @@ static class Dialogs
     {
         List<string> seen = new List<string>();
         Exception failure = null;
-        // Dialogs open before this call belong to an outer call, which answers them; only the
-        // innermost call answers.
-        HashSet<Form> busy = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+        // Each answered dialog, with how to close it again: an answer that comes before the
+        // dialog's own message loop runs is lost on Mono. Dialogs open before this call belong to
+        // an outer call, which answers them; only the innermost call answers.
+        Dictionary<Form, Action> answered = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToDictionary(f => f, f => (Action)null);
         int level = ++depth;
         Timer timer = new Timer { Interval = 20 };
         timer.Tick += (s, e) =>
         {
             if (level != depth)
                 return;
-            busy.RemoveWhere(f => !f.Visible);
-            Form dialog = null;
-            foreach (Form f in Application.OpenForms)
-            {
-                if (f.Modal && f.Visible && !busy.Contains(f))
-                    dialog = f;
-            }
+            foreach (Form f in answered.Keys.Where(f => !f.Visible).ToList())
+                answered.Remove(f);
+            foreach (Action close in answered.Values.Where(close => close != null).ToList())
+                close();
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.ContainsKey(f));
             if (dialog == null)
                 return;
             FieldInfo field = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -50,14 +49,15 @@ static class Dialogs
                 if (text.Contains((string)rules[i]))
                     answer = rules[i + 1];
             }
-            busy.Add(dialog);
             if (!(answer is Action<Form>))
             {
-                dialog.DialogResult = (DialogResult)answer;
+                answered[dialog] = () => dialog.DialogResult = (DialogResult)answer;
+                answered[dialog]();
                 return;
             }
             // Run outside the Tick: Mono fires no Tick while one runs, so a dialog opened by the
             // answer would wait for ever.
+            answered[dialog] = null;
             dialog.BeginInvoke((MethodInvoker)delegate
             {
                 try
@@ -67,8 +67,9 @@ static class Dialogs
                 catch (Exception error)
                 {
                     failure = failure ?? error;
-                    dialog.Close();
                 }
+                answered[dialog] = dialog.Close;
+                dialog.Close();
             });
         };
         timer.Start();

@@ -81,32 +81,22 @@ public class Form1Tests : ScreenTest
     public void Search_ByAccountAndByLastName_SelectsThePickedPayee_AndRefusesBadInput()
     {
         string ups = Ups();
-        Func<int, string, string, Action<Form>> search = (by, text, expected) => form =>
-        {
-            Dialogs.Field<ComboBox>(form, "cboSearchBy").SelectedIndex = by;
-            Type(form, "txtSearchRecord", text);
-            Assert.Equal(new[] { expected }, Dialogs.Answer(() => Dialogs.Click(form, "cmdSearch_Click")));
-            if (expected == "1 record(s) found!")
-                Dialogs.Call(form, "grdRecordSearched_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
-            else
-                form.Close();
-        };
         Continue(true, screen =>
         {
             Load(screen, ups, KeepFileDate);
-            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", search(0, "0012345678901235", "1 record(s) found!"));
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", Search(0, "0012345678901235", "1 record(s) found!"));
             Assert.Equal(1, Dialogs.Field<int>(screen, "rowindex"));
             Assert.Equal("SANTOS", Text(screen, "tLName"));
             Type(screen, "tAmount", "10");
             Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to update", DialogResult.Yes);
             Assert.Equal("10.00", Table(screen).Rows[1]["Amount"]);
 
-            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", search(1, "dela", "1 record(s) found!"));
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", Search(1, "dela", "1 record(s) found!"));
             Assert.Equal(0, Dialogs.Field<int>(screen, "rowindex"));
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
-                search(0, "", "Please input Employee's Account Number to search!"));
+                Search(0, "", "Please input Employee's Account Number to search!"));
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
-                search(0, "12a", "Account Number must be in numeric format!"));
+                Search(0, "12a", "Account Number must be in numeric format!"));
         });
     }
 
@@ -119,7 +109,7 @@ public class Form1Tests : ScreenTest
             Load(screen, ups, KeepFileDate);
             var seen = Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", DialogResult.Cancel);
             Assert.Equal("Exporting of File cancelled!", seen.Last());
-            Assert.Empty(Directory.GetFiles(Folder).Select(Path.GetFileName).Where(n => !n.StartsWith("C:\\") && n != "PAY.UPS"));
+            Assert.DoesNotContain(Directory.GetFiles(Folder).Select(Path.GetFileName), n => !n.StartsWith("C:\\") && n != "PAY.UPS");
 
             Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", Dialogs.File(Path.Combine(Folder, "COPY"), 1));
             Assert.Equal(File.ReadAllLines(ups).Take(2), File.ReadAllLines(Path.Combine(Folder, "COPY.UPS")));

@@ -102,6 +102,24 @@ public abstract class ScreenTest : IDisposable
         return Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to save", DialogResult.Yes);
     }
 
+    /// <summary>
+    /// Works a search dialog: searches by card or account number (0) or last name (1), checks the
+    /// message, and picks the first row found, or closes the dialog when none is expected.
+    /// </summary>
+    public static Action<Form> Search(int by, string text, string expected)
+    {
+        return form =>
+        {
+            Dialogs.Field<ComboBox>(form, "cboSearchBy").SelectedIndex = by;
+            Type(form, "txtSearchRecord", text);
+            Xunit.Assert.Equal(new[] { expected }, Dialogs.Answer(() => Dialogs.Click(form, "cmdSearch_Click")));
+            if (expected == "1 record(s) found!")
+                Dialogs.Call(form, "grdRecordSearched_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
+            else
+                form.Close();
+        };
+    }
+
     public static System.Data.DataTable Table(Form screen)
     {
         return Dialogs.Field<System.Data.DataTable>(screen, "dt");
