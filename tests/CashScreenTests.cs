@@ -200,18 +200,7 @@ public class CashScreenTests : ScreenTest
         Continue(false, screen =>
         {
             Load(screen, path, "Invalid Account/s", CloseInvalidDialog, "Discard these", DialogResult.Yes, "Do you want to edit", DialogResult.Yes);
-            Dialogs.Answer(() => Dialogs.Click(screen, "button2_Click"), "Payroll Master List", (Action<Form>)(report =>
-            {
-                shown = report.Controls[0].Controls.OfType<DataGridView>().Single().Rows.Count;
-                report.Close();
-            }));
-            Table(screen).Rows[0]["Amount"] = "1.00";
-            var seen = Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.No);
-            Assert.Equal(new[] { "There are pending record(s) to be saved. Discard Changes?" }, seen);
-            Assert.True(screen.Visible);
-            Table(screen).AcceptChanges();
-            Assert.Empty(Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click")));
-            Assert.False(screen.Visible);
+            shown = ReportThenBack(screen);
         });
         Assert.Equal(2, shown);
     }

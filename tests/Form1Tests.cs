@@ -131,16 +131,7 @@ public class Form1Tests : ScreenTest
         Continue(true, screen =>
         {
             Load(screen, ups, KeepFileDate);
-            Dialogs.Answer(() => Dialogs.Click(screen, "button2_Click"), "Payroll Master List", (Action<Form>)(report =>
-            {
-                shown = report.Controls[0].Controls.OfType<DataGridView>().Single().Rows.Count;
-                report.Close();
-            }));
-            Table(screen).Rows[0]["Amount"] = "1.00";
-            Assert.Single(Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.No));
-            Assert.True(screen.Visible);
-            Assert.Single(Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.Yes));
-            Assert.False(screen.Visible);
+            shown = ReportThenBack(screen);
         });
         Assert.Equal(2, shown);
     }

@@ -120,6 +120,26 @@ public abstract class ScreenTest : IDisposable
         };
     }
 
+    /// <summary>
+    /// View Payment Report, then Back to main screen: it asks (answered No) while a payee has a
+    /// pending change, and closes the screen without asking once there is none. Returns the
+    /// number of rows that the report showed.
+    /// </summary>
+    public static int ReportThenBack(Form screen)
+    {
+        int shown = -1;
+        Dialogs.Answer(() => Dialogs.Click(screen, "button2_Click"), "Payroll Master List", (Action<Form>)(report =>
+            shown = report.Controls[0].Controls.OfType<DataGridView>().Single().Rows.Count));
+        Table(screen).Rows[0]["Amount"] = "1.00";
+        Xunit.Assert.Equal(new[] { "There are pending record(s) to be saved. Discard Changes?" },
+            Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.No));
+        Xunit.Assert.True(screen.Visible);
+        Table(screen).AcceptChanges();
+        Xunit.Assert.Empty(Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click")));
+        Xunit.Assert.False(screen.Visible);
+        return shown;
+    }
+
     public static System.Data.DataTable Table(Form screen)
     {
         return Dialogs.Field<System.Data.DataTable>(screen, "dt");
