@@ -112,6 +112,7 @@ namespace UPLFileCreator
                             this.dt = null;
                             this.dt_err = null;
                             dataGridView1.DataSource = null;
+                            total_records();
                             return;
                         }
                         else
@@ -143,6 +144,7 @@ namespace UPLFileCreator
                         dt.Clear();
                         dt = null;
                         dataGridView1.DataSource = null;
+                        total_records();
 
                         return;
                     }

@@ -222,10 +222,10 @@ namespace UPLFileCreator
                         + "/20" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2);
                 }
                 
-                // A card value starting with "00" has those two characters dropped and the next 10
-                // kept, so "00" followed by 10 digits yields just the 10 digits. The value must be
-                // at least 12 characters long here, or Substring throws.
-                if (grdInvalidRec[5, e.RowIndex].Value.ToString().Substring(0, 2).Equals("00"))
+                // A 12-character card value starting with "00" has those two characters dropped
+                // and the next 10 kept, so "00" followed by 10 digits yields just the 10 digits.
+                // Any other value, such as a 16-digit account, is kept as it is.
+                if (grdInvalidRec[5, e.RowIndex].Value.ToString().Length == 12 && grdInvalidRec[5, e.RowIndex].Value.ToString().Substring(0, 2).Equals("00"))
                     txtAccountNo.Text = grdInvalidRec[5, e.RowIndex].Value.ToString().Substring(2, 10);
                 else
                     txtAccountNo.Text = grdInvalidRec[5, e.RowIndex].Value.ToString();

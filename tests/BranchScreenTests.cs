@@ -59,6 +59,7 @@ public class BranchScreenTests : ScreenTest
 
         seen = Browse(Ups("PAY.UPS", "001", "002"), "Would you like to proceed", DialogResult.No);
         Assert.Equal("Payroll File processing has been terminated!", seen.Last());
+        Assert.Equal(new[] { "Total number of Record/s: 0", "Total amount: 0" }, new[] { Text(screen, "lblCount"), Text(screen, "LBLAMOUNT") });
         Assert.Null(Table());
         Assert.Null(Dialogs.Field<DataGridView>(screen, "dataGridView1").DataSource);
 
@@ -71,6 +72,7 @@ public class BranchScreenTests : ScreenTest
 
         seen = Browse(Ups("PAY.UPS", "002"));
         Assert.StartsWith("1 INVALID Payroll records.", seen.Single());
+        Assert.Equal(new[] { "Total number of Record/s: 0", "Total amount: 0" }, new[] { Text(screen, "lblCount"), Text(screen, "LBLAMOUNT") });
         Assert.Null(Table());
     }
 

@@ -44,6 +44,27 @@ public class Form1Tests : ScreenTest
     }
 
     [Fact]
+    public void InvalidDialog_CorrectedPayee_KeepsItsSixteenDigitAccount_InTheGridAndTheSavedFile()
+    {
+        string ups = Write("PAY.UPS", Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN")),
+            Fixed("002", "000000100000", "0000001234567893", Names("GARCIA", "ANA")));
+        Action<Form> correct = form =>
+        {
+            Dialogs.Call(form, "grdInvalidRec_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Type(form, "txtTransCode", "001");
+            Assert.Equal(new[] { "Record successfully changed!" }, Dialogs.Answer(() => Dialogs.Click(form, "cmdSave_Click")));
+            Dialogs.Click(form, "cmdClose_Click");
+        };
+        Continue(true, screen =>
+        {
+            Load(screen, ups, "Invalid Account/s", correct, "Do you want to edit", DialogResult.No);
+            Assert.Equal("0000001234567893", Table(screen).Rows[1]["AccountNo"]);
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", Dialogs.File(Path.Combine(Folder, "COPY"), 1));
+            Assert.Contains("0000001234567893GARCIA", File.ReadAllText(Path.Combine(Folder, "COPY.UPS")));
+        });
+    }
+
+    [Fact]
     public void AddUpdateDelete_RefuseEachWrongField_AndKeepCountAndTotal()
     {
         string ups = Ups();
