@@ -78,9 +78,9 @@ namespace UPLFileCreator {
         }
 
         private void Form1_Load(object sender, System.EventArgs e) {
-            // Turns off the cross-thread check for the whole application, because
-            // do_open_fastback_class runs on a worker thread and still sets the grid source and
-            // shows dialogs.
+            // Turns off the cross-thread check for the whole application. The load's thread hands
+            // do_open_fastback_class to this form's own thread (Invoke), which sets the grid source
+            // and shows the dialogs; Mono's Windows Forms is not thread-safe.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 
             // Subscribes to a static event, so the subscription lasts for the whole process, not
@@ -259,9 +259,9 @@ namespace UPLFileCreator {
 
         private void open_fastbuck_input(){
             oFile.FileName=string.Empty;
-            // The file is loaded on this thread so the dialog can close first. The thread starts
-            // only after a file name has been chosen.
-            Thread MyThread = new Thread(new ThreadStart(do_open_fastback_class));
+            // The file is loaded through this thread so the dialog can close first; the load runs
+            // on the form's own thread. The thread starts only after a file name has been chosen.
+            Thread MyThread = new Thread(() => Invoke(new MethodInvoker(do_open_fastback_class)));
 
             clear_text();
             oFile.ShowDialog();

@@ -25,8 +25,8 @@ namespace UPLFileCreator
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // The load runs on a separate thread and writes to the grid and labels directly. With
-            // this flag off, WinForms would throw on those cross-thread writes.
+            // The load's thread hands its work to this form's own thread (Invoke), where the grid,
+            // the labels and the dialogs are worked; Mono's Windows Forms is not thread-safe.
             CheckForIllegalCrossThreadCalls = false; 
             // Any cs_message instance raising postbackmsg updates the status label. The text comes
             // from this form's own cs_msgposter, the one handed to PayrollClass.
@@ -44,7 +44,7 @@ namespace UPLFileCreator
             oFile.FileName = string.Empty;
             // The thread is built before the dialog opens but started only when a file was picked.
             // Cancelling leaves it unstarted, and the local reference is then dropped.
-            Thread LoadThread = new Thread(do_payroll_thread);
+            Thread LoadThread = new Thread(() => Invoke(new MethodInvoker(do_payroll_thread)));
             oFile.Filter = "PAYROLL FILE (UPS FILE) |*.UPS|PAYROLL FILE (UPL FILE)|*.UPL|TEXT FILE (*.TXT)|*.TXT";
             oFile.ShowDialog();
             tDbFile.Text = oFile.FileName;
@@ -60,7 +60,7 @@ namespace UPLFileCreator
         }
 
         /// <summary>
-        /// Runs off the UI thread. It loads the file, decides whether to go on based on the valid
+        /// Runs on the form's own thread, handed there by the load thread. It loads the file, decides whether to go on based on the valid
         /// and invalid counts, stamps branch codes, deducts the ZALRIRO fee, and refreshes the
         /// totals.
         /// </summary>

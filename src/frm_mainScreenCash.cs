@@ -52,9 +52,9 @@ namespace UPLFileCreator
         /// <param name="e"></param>
         private void frm_mainScreenCash_Load(object sender, System.EventArgs e)
         {
-            // The file is loaded on a separate thread (see open_fastbuck_input), and that thread
-            // sets the grid's DataSource, opens dialogs and writes labels. Turning the check off
-            // lets those calls run without raising a cross-thread exception.
+            // The file is loaded through a separate thread (see open_fastbuck_input), which hands
+            // the load to this form's own thread (Invoke): there the grid's DataSource is set, the
+            // dialogs open and the labels are written. The check stays off as before.
             Control.CheckForIllegalCrossThreadCalls = false;
             // This subscribes to a static event, so the handler stays attached for as long as the
             // process runs. Any cs_message instance that raises postbackmsg updates this form's
@@ -385,9 +385,9 @@ namespace UPLFileCreator
         {
             this.oFile.FileName = string.Empty;
             // The thread is built before the dialog is shown but started only after the user picks
-            // a file. Loading then runs off the UI thread, so the form can repaint during a long
-            // load.
-            ThreadStart t = new ThreadStart(this.do_open_fastback_class);
+            // a file. It hands the load to the form's own thread, since Mono's Windows Forms is not
+            // thread-safe.
+            ThreadStart t = () => this.Invoke(new MethodInvoker(this.do_open_fastback_class));
             Thread newThread;
             newThread = new Thread(t);
             clear_text();

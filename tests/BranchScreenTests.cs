@@ -77,6 +77,14 @@ public class BranchScreenTests : ScreenTest
     }
 
     [Fact]
+    public void Browse_LoadsOnTheScreensOwnThread()
+    {
+        var threads = BrowseForFile(screen, Ups("PAY.UPL", "001", "001"));
+        Assert.Equal(new[] { System.Threading.Thread.CurrentThread }, threads);
+        Assert.Equal("Total number of Record/s: 2", Text(screen, "lblCount"));
+    }
+
+    [Fact]
     public void Reports_ShowTheValidAndInvalidRows_OrSayNoRecordFound()
     {
         Assert.Equal(new[] { "NO RECORD FOUND!" }, Dialogs.Answer(() => Dialogs.Click(screen, "button2_Click")));

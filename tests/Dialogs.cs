@@ -101,7 +101,7 @@ static class Dialogs
             foreach (Control control in form.Controls)
             {
                 ComboBox box = control as ComboBox;
-                if (box != null && box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDownList)
+                if (box != null && box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDownList && box.Items.Count > 0)
                     box.SelectedIndex = filter - 1;
             }
             foreach (Control control in form.Controls)

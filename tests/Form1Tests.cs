@@ -44,6 +44,17 @@ public class Form1Tests : ScreenTest
     }
 
     [Fact]
+    public void Browse_LoadsOnTheScreensOwnThread()
+    {
+        string ups = Write("PAY.UPS", Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN")));
+        Continue(true, screen =>
+        {
+            Assert.Equal(new[] { System.Threading.Thread.CurrentThread }, BrowseForFile(screen, ups, "Do you want to edit", DialogResult.Yes));
+            Assert.Equal("Total number of Record(s): 1", Text(screen, "lblCount"));
+        });
+    }
+
+    [Fact]
     public void InvalidDialog_CorrectedPayee_KeepsItsSixteenDigitAccount_InTheGridAndTheSavedFile()
     {
         string ups = Write("PAY.UPS", Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN")),

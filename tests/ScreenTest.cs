@@ -90,6 +90,26 @@ public abstract class ScreenTest : IDisposable
     }
 
     /// <summary>
+    /// Browse as a user does: the file is picked in the open dialog and the load's thread runs, its
+    /// dialogs answered by the rules, until the totals change. Returns the threads on which the
+    /// grid got its source.
+    /// </summary>
+    public static List<System.Threading.Thread> BrowseForFile(Form screen, string path, params object[] rules)
+    {
+        List<System.Threading.Thread> threads = new List<System.Threading.Thread>();
+        Dialogs.Field<DataGridView>(screen, "dataGridView1").DataSourceChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread);
+        string before = Text(screen, "lblCount");
+        DateTime end = DateTime.Now.AddSeconds(20);
+        Dialogs.Answer(() =>
+        {
+            Dialogs.Click(screen, "Browse_Click");
+            while (Text(screen, "lblCount") == before && DateTime.Now < end)
+                Application.DoEvents();
+        }, new object[] { "Open", Dialogs.File(path) }.Concat(rules).ToArray());
+        return threads;
+    }
+
+    /// <summary>
     /// Add, then the last name, first name, amount and card number, then Save, answering Yes.
     /// </summary>
     public static List<string> Save(Form screen, params string[] fields)

@@ -7,8 +7,8 @@ namespace PayrollClass
 
     /// <summary>
     /// Carries the loader's progress text to the screens: the text is kept in msg_returned and
-    /// every subscriber of postbackmsg is told that it changed. The loader runs on a worker
-    /// thread, so each subscriber is told on the thread that subscribed (a screen's own thread).
+    /// every subscriber of postbackmsg is told that it changed, on the thread that subscribed (a
+    /// screen's own thread), whichever thread the loader runs on.
     /// </summary>
     public class cs_message
     {
