@@ -60,9 +60,9 @@ namespace UPLFileCreator
         }
 
         /// <summary>
-        /// Runs on the form's own thread, handed there by the load thread. It loads the file, decides whether to go on based on the valid
-        /// and invalid counts, stamps branch codes, deducts the ZALRIRO fee, and refreshes the
-        /// totals.
+        /// Runs on the form's own thread, handed there by the load thread. It loads the file,
+        /// decides whether to go on based on the valid and invalid counts, stamps branch codes,
+        /// deducts the ZALRIRO fee, and refreshes the totals.
         /// </summary>
         private void do_payroll_thread()
         {
