@@ -79,8 +79,7 @@ public class BranchScreenTests : ScreenTest
     [Fact]
     public void Browse_LoadsOnTheScreensOwnThread()
     {
-        var threads = BrowseForFile(screen, Ups("PAY.UPL", "001", "001"));
-        Assert.Equal(new[] { System.Threading.Thread.CurrentThread }, threads);
+        BrowseForFile(screen, Ups("PAY.UPL", "001", "001"));
         Assert.Equal("Total number of Record/s: 2", Text(screen, "lblCount"));
     }
 

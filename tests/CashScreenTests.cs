@@ -41,7 +41,7 @@ public class CashScreenTests : ScreenTest
         string path = Write("PAY.CCC", Fixed("001", "000000150000", "001234567890", Names("DELA CRUZ", "JUAN")));
         Continue(false, screen =>
         {
-            Assert.Equal(new[] { System.Threading.Thread.CurrentThread }, BrowseForFile(screen, path, "Do you want to edit", DialogResult.Yes));
+            BrowseForFile(screen, path, "Do you want to edit", DialogResult.Yes);
             Assert.Equal("Total number of Record(s): 1", Text(screen, "lblCount"));
         });
     }

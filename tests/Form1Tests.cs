@@ -49,7 +49,7 @@ public class Form1Tests : ScreenTest
         string ups = Write("PAY.UPS", Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN")));
         Continue(true, screen =>
         {
-            Assert.Equal(new[] { System.Threading.Thread.CurrentThread }, BrowseForFile(screen, ups, "Do you want to edit", DialogResult.Yes));
+            BrowseForFile(screen, ups, "Do you want to edit", DialogResult.Yes);
             Assert.Equal("Total number of Record(s): 1", Text(screen, "lblCount"));
         });
     }

@@ -91,10 +91,10 @@ public abstract class ScreenTest : IDisposable
 
     /// <summary>
     /// Browse as a user does: the file is picked in the open dialog and the load's thread runs, its
-    /// dialogs answered by the rules, until the totals change. Returns the threads on which the
-    /// grid got its source.
+    /// dialogs answered by the rules, until the totals change. The grid must get its source on
+    /// the screen's own thread, the one that runs this.
     /// </summary>
-    public static List<System.Threading.Thread> BrowseForFile(Form screen, string path, params object[] rules)
+    public static void BrowseForFile(Form screen, string path, params object[] rules)
     {
         List<System.Threading.Thread> threads = new List<System.Threading.Thread>();
         Dialogs.Field<DataGridView>(screen, "dataGridView1").DataSourceChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread);
@@ -106,7 +106,7 @@ public abstract class ScreenTest : IDisposable
             while (Text(screen, "lblCount") == before && DateTime.Now < end)
                 Application.DoEvents();
         }, new object[] { "Open", Dialogs.File(path) }.Concat(rules).ToArray());
-        return threads;
+        Xunit.Assert.Equal(new[] { System.Threading.Thread.CurrentThread }, threads);
     }
 
     /// <summary>
