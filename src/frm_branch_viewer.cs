@@ -83,14 +83,6 @@ namespace UPLFileCreator
                     dataGridView1.DataSource = dt;
                 }
 
-                // Backup path built from the company code padded to 5 digits and the payroll date.
-                // Code "123" with date 2014-03-07 gives C:\UPL_FILE_FOLDER\PAY00123_030714.UPS.
-                filename = upspath + "PAY" + PayrollClass.PayrollClass.company_code.PadLeft(5, '0') + "_" + PayrollClass.PayrollClass.payroll_date.ToString("MMddyy") + ".UPS";
-                
-                // Both export routines later write to tempo_ups, so it must be set before any
-                // export button is used.
-                PayrollClass.PayrollClass.tempo_ups = filename;
-
                 // Nothing valid or invalid means nothing to report, so it returns quietly without
                 // updating the totals.
                 if ((dt == null && dt_err == null) || (dt.Rows.Count == 0 && dt_err.Rows.Count == 0))
@@ -99,6 +91,14 @@ namespace UPLFileCreator
                 }
                 else
                 {
+                    // Backup path built from the company code padded to 5 digits and the payroll date.
+                    // Code "123" with date 2014-03-07 gives C:\UPL_FILE_FOLDER\PAY00123_030714.UPS.
+                    filename = upspath + "PAY" + PayrollClass.PayrollClass.company_code.PadLeft(5, '0') + "_" + PayrollClass.PayrollClass.payroll_date.ToString("MMddyy") + ".UPS";
+
+                    // Both export routines later write to tempo_ups, so it must be set before any
+                    // export button is used.
+                    PayrollClass.PayrollClass.tempo_ups = filename;
+
                     if (dt_err.Rows.Count != 0 && dt.Rows.Count != 0)
                     {
                         msg = "There is/are " + dt_err.Rows.Count + " record/s found to be INVALID!" + Environment.NewLine

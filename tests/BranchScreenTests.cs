@@ -52,6 +52,10 @@ public class BranchScreenTests : ScreenTest
     [Fact]
     public void Browse_AllValidSomeInvalidOrAllInvalid_EachGoesItsOwnWay()
     {
+        Assert.Empty(Browse(Write("EMPTY.TXT")));
+        Assert.Equal("0 valid and 0 invalid record/s loaded", Text(screen, "lbl_message"));
+        Assert.Equal(new[] { "No file loaded yet!" }, Dialogs.Answer(() => Dialogs.Click(screen, "button4_Click")));
+
         var seen = Browse(Ups("PAY.UPL", "001", "001"));
         Assert.StartsWith("File has been loaded successfully with 2 total number of record/s!", seen.Single());
         Assert.Equal("Total number of Record/s: 2", Text(screen, "lblCount"));
