@@ -83,8 +83,8 @@ namespace UPLFileCreator {
             // and shows the dialogs; Mono's Windows Forms is not thread-safe.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 
-            // Subscribes to a static event, so the subscription lasts for the whole process, not
-            // just this form. show_class_msg then copies the class message into lbl_message.
+            // Subscribes to a static event until Dispose removes the subscription. show_class_msg
+            // then copies the class message into lbl_message.
             PayrollClass.cs_message.postbackmsg+=new PayrollClass.post_message(show_class_msg);
 
             arrange_button("FIRST");
@@ -108,20 +108,22 @@ namespace UPLFileCreator {
 
         /// <summary>
         /// Finds the row whose AccountNo text equals the text box, and the last match wins. When
-        /// nothing matches, rowindex keeps whatever row was selected before.
+        /// nothing matches, rowindex keeps whatever row was selected before. Both count rows in
+        /// the grid's order (its view), so a sorted grid edits the row that was picked.
         /// </summary>
         private void editRecord(){
             
-            for (int i=0;i < dt.Rows.Count;i++)
+            for (int i=0;i < dt.DefaultView.Count;i++)
             {
-                if (dt.Rows[i]["AccountNo"].ToString()==tAccountNo.Text.ToString())
+                if (dt.DefaultView[i]["AccountNo"].ToString()==tAccountNo.Text.ToString())
                     rowindex=i;          
             }
 
-            dt.Rows[rowindex]["emp_name"]=tLName.Text.ToUpper()+", "+tFname.Text.ToUpper();
+            DataRow row = dt.DefaultView[rowindex].Row;
+            row["emp_name"]=tLName.Text.ToUpper()+", "+tFname.Text.ToUpper();
             // Amounts are stored as formatted text. 1234.5 becomes "1,234.50", and 0.5 becomes
             // ".50" because "#,###" prints no leading zero.
-            dt.Rows[rowindex]["Amount"]=Convert.ToDouble(tAmount.Text).ToString("#,###.00");
+            row["Amount"]=Convert.ToDouble(tAmount.Text).ToString("#,###.00");
             
             show_message("Record Successfully Updated");
         }
@@ -155,10 +157,8 @@ namespace UPLFileCreator {
             dr[10] = PayrollClass.PayrollClass.checked_by.ToUpper();
             dr[11] = PayrollClass.PayrollClass.approver_1.ToUpper();
             dr[12] = PayrollClass.PayrollClass.approver_2.ToUpper();
+            // The new row stays Added, a pending change until the file is saved.
             dt.Rows.Add(dr);
-            // Accepting at once marks the new row Unchanged, so adding a record does not count as
-            // a pending change on exit.
-            dt.AcceptChanges();
 
             show_message("Record Successfully Save");
         } 
@@ -271,11 +271,10 @@ namespace UPLFileCreator {
                 
             }
             else{
-                // The extension is the text after the first dot. For "PAYROLL.ups",
-                // sPayrollSplit[1] is "ups" (3 characters), so the last 3 characters of the full
-                // name, "ups", are stored.
-                String[] sPayrollSplit = (oFile.FileName).Split('.');
-                PayrollClass.PayrollClass.extensionname = oFile.FileName.Substring((oFile.FileName).Length - (sPayrollSplit[1]).Length, (sPayrollSplit[1]).Length);
+                // The extension is the text after the last dot of the file name, its folders
+                // left out. For "D:\in.v2\PAYROLL.ups" it is "ups"; a name without a dot has none.
+                String[] sPayrollSplit = get_Filename(oFile.FileName).Split('.');
+                PayrollClass.PayrollClass.extensionname = sPayrollSplit.Length > 1 ? sPayrollSplit[sPayrollSplit.Length - 1] : string.Empty;
             }
             // An empty name means the dialog was cancelled, so no load thread is started.
             if(oFile.FileName!=null && oFile.FileName!=string.Empty)
@@ -342,6 +341,7 @@ namespace UPLFileCreator {
                         show_message("Invalid date on file, it must be greater than or equal to the system date!");
                         dataGridView1.DataSource = null;
                         unload_all_workspace();
+                        tDbFile.Text = string.Empty;
                         return;
                     }
                     
@@ -567,16 +567,15 @@ namespace UPLFileCreator {
                         PayrollClass.PayrollClass.getlength = getLength;
                         this.sFile.FileName = get_Filename(getLength);
                     }
-                    // The filter picks the output type. The last 3 characters of the chosen name
-                    // are swapped, so "PAY.txt" with filter 1 becomes "PAY.UPS". A cancelled
-                    // dialog takes the backup's name, which counts as a cancel below.
+                    // The filter picks the output type of the copy. The last 3 characters of the
+                    // chosen name are swapped, so "PAY.txt" with filter 1 becomes "PAY.UPS"; the
+                    // backup below keeps the loaded file's type. A cancelled dialog takes the
+                    // backup's name, which counts as a cancel below.
                     if (sFile.ShowDialog() != DialogResult.OK) {
                         this.sFile.FileName = get_Filename(PayrollClass.PayrollClass.tempo_ups);
                     }else if (sFile.FilterIndex.Equals(1)){
-                        PayrollClass.PayrollClass.extensionname="UPS";
                         this.sFile.FileName = (this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3)) + "UPS";
                     }else if (this.sFile.FilterIndex.Equals(2)){
-                        PayrollClass.PayrollClass.extensionname="TXT";
                         this.sFile.FileName = (this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3)) + "TXT";
                     }
 
@@ -675,7 +674,7 @@ namespace UPLFileCreator {
 
         /// <summary>
         /// Summing uses Convert.ToDecimal on the formatted text, so "1,234.50" is read with the
-        /// current culture's separators.
+        /// current culture's separators. No table, or an empty one, shows zero.
         /// </summary>
         private void total_records() {
 
@@ -694,7 +693,7 @@ namespace UPLFileCreator {
                     lblCount.Text = "Total number of Record(s): " + dt.Rows.Count;
                 }
             }
-            else {
+            if (dt == null || dt.Rows.Count == 0) {
                 lblCount.Text = "Total number of Record(s): 0";
                 LBLAMOUNT.Text="Total amount: " + 0;
             }
@@ -727,8 +726,8 @@ namespace UPLFileCreator {
         }
 
         /// <summary>
-        /// Any row that is not Unchanged counts as a pending change. Because adds, loads and
-        /// deletes accept at once, in practice this catches edits from editRecord.
+        /// Any row that is not Unchanged counts as a pending change. Because loads, deletes and
+        /// saving the file accept at once, in practice this catches adds and edits.
         /// </summary>
         private bool check_if_has_changes() {
             int i = 0;
@@ -934,6 +933,7 @@ namespace UPLFileCreator {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) PayrollClass.cs_message.postbackmsg -= new PayrollClass.post_message(show_class_msg);
             base.Dispose(disposing);
         }
         

@@ -19,6 +19,8 @@ namespace UPLFileCreator
             {
                 components.Dispose();
             }
+            if (disposing)
+                PayrollClass.cs_message.postbackmsg -= new PayrollClass.post_message(show_class_msg);
             base.Dispose(disposing);
         }
 

@@ -28,8 +28,9 @@ namespace UPLFileCreator
             // The load's thread hands its work to this form's own thread (Invoke), where the grid,
             // the labels and the dialogs are worked; Mono's Windows Forms is not thread-safe.
             CheckForIllegalCrossThreadCalls = false; 
-            // Any cs_message instance raising postbackmsg updates the status label. The text comes
-            // from this form's own cs_msgposter, the one handed to PayrollClass.
+            // Any cs_message instance raising postbackmsg updates the status label, until Dispose
+            // removes the handler. The text comes from this form's own cs_msgposter, the one
+            // handed to PayrollClass.
             cs_message.postbackmsg += new post_message(show_class_msg);
         }
 
@@ -61,8 +62,9 @@ namespace UPLFileCreator
 
         /// <summary>
         /// Runs on the form's own thread, handed there by the load thread. It loads the file,
-        /// decides whether to go on based on the valid and invalid counts, stamps branch codes,
-        /// deducts the ZALRIRO fee, and refreshes the totals.
+        /// stamps branch codes, decides whether to go on based on the valid and invalid counts
+        /// (writing the new file when the user goes on with the valid ones), deducts the ZALRIRO
+        /// fee, and refreshes the totals.
         /// </summary>
         private void do_payroll_thread()
         {
@@ -98,6 +100,17 @@ namespace UPLFileCreator
                     // Both export routines later write to tempo_ups, so it must be set before any
                     // export button is used.
                     PayrollClass.PayrollClass.tempo_ups = filename;
+
+                    // Branch codes are stamped only when the input is not a UPS file. AcceptChanges
+                    // marks the edits as unchanged so the table holds no pending row states.
+                    if (PayrollClass.PayrollClass.fastback_input_type != "UPS_FILE")
+                    {
+                        for (i = 0; i <= dt.Rows.Count - 1; i++)
+                        {
+                            dt.Rows[i]["BrCode"] = PayrollClass.PayrollClass.branch_code;
+                        }
+                        dt.AcceptChanges();
+                    }
 
                     if (dt_err.Rows.Count != 0 && dt.Rows.Count != 0)
                     {
@@ -154,17 +167,6 @@ namespace UPLFileCreator
                               "System may continue processing of Payroll File!";
                         show_message(msg);
                     }
-                }
-
-                // Branch codes are stamped only when the input is not a UPS file. AcceptChanges
-                // marks the edits as unchanged so the table holds no pending row states.
-                if (PayrollClass.PayrollClass.fastback_input_type != "UPS_FILE")
-                {
-                    for (i = 0; i <= dt.Rows.Count - 1; i++)
-                    {
-                        dt.Rows[i]["BrCode"] = PayrollClass.PayrollClass.branch_code;
-                    }
-                    dt.AcceptChanges();
                 }
 
                 // The fee is taken off every row's Amount, and the row is stored back as formatted

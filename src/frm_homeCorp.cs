@@ -84,6 +84,7 @@ namespace UPLFileCreator
                     else
                     {
                         status = false;
+                        input_file.close_input();
                     }
                 }
             }
@@ -92,8 +93,8 @@ namespace UPLFileCreator
                 status = false;
             }
 
-            // close_input is called only when the file was opened and the loop ended by reading
-            // null.
+            // The loop has closed the file when it read null, so status is never true here; an
+            // unopened file has nothing to close.
             if (input_file != null)
             {
                 if (status)
@@ -312,6 +313,7 @@ namespace UPLFileCreator
                     {
                         MessageBox.Show(ex.Message);
                     }
+                    frm.Dispose();
                 }
             }
 

@@ -11,6 +11,8 @@ namespace UPLFileCreator
             {
                 components.Dispose();
             }
+            if (disposing)
+                PayrollClass.cs_message.postbackmsg -= new PayrollClass.post_message(this.show_class_msg);
             base.Dispose(disposing);
         }
 

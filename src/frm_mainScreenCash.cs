@@ -56,9 +56,8 @@ namespace UPLFileCreator
             // the load to this form's own thread (Invoke): there the grid's DataSource is set, the
             // dialogs open and the labels are written. The check stays off as before.
             Control.CheckForIllegalCrossThreadCalls = false;
-            // This subscribes to a static event, so the handler stays attached for as long as the
-            // process runs. Any cs_message instance that raises postbackmsg updates this form's
-            // message label.
+            // This subscribes to a static event; Dispose removes the handler. Any cs_message
+            // instance that raises postbackmsg updates this form's message label.
             PayrollClass.cs_message.postbackmsg += new PayrollClass.post_message(this.show_class_msg);
             this.arrange_button("FIRST");
             reload_group_grid();
@@ -306,18 +305,20 @@ namespace UPLFileCreator
         private void editRecord()
         {
             // There is no break, so the last row whose number matches wins. If no row matches,
-            // rowindex keeps the row last clicked or searched.
-            for (int i = 0; i < this.dt.Rows.Count; i++)
+            // rowindex keeps the row last clicked or searched. Both count rows in the grid's order
+            // (its view), so a sorted grid edits the row that was picked.
+            for (int i = 0; i < this.dt.DefaultView.Count; i++)
             {
-                if (dt.Rows[i]["AccountNo"].ToString() == this.tAccountNo.Text.ToString())
+                if (dt.DefaultView[i]["AccountNo"].ToString() == this.tAccountNo.Text.ToString())
                 {
                     this.rowindex = i;
                 }
             }
+            DataRow row = dt.DefaultView[this.rowindex].Row;
             // Names are stored upper-cased as "LAST, FIRST". For example, "dela Cruz" and "Juan"
             // become "DELA CRUZ, JUAN". An empty last name gives ", JUAN".
-            dt.Rows[this.rowindex]["emp_name"] = tLName.Text.ToUpper() + ", " + tFname.Text.ToUpper();
-            dt.Rows[this.rowindex]["Amount"] = Convert.ToDouble(tAmount.Text).ToString("#,###.00");
+            row["emp_name"] = tLName.Text.ToUpper() + ", " + tFname.Text.ToUpper();
+            row["Amount"] = Convert.ToDouble(tAmount.Text).ToString("#,###.00");
             show_message("Record Successfully Updated");
         }
 
@@ -357,10 +358,8 @@ namespace UPLFileCreator
             r[10] = PayrollClass.PayrollClass.checked_by.ToUpper();
             r[11] = PayrollClass.PayrollClass.approver_1.ToUpper();
             r[12] = PayrollClass.PayrollClass.approver_2.ToUpper();
+            // The new row stays Added, so it counts as an unsaved change until the file is saved.
             this.dt.Rows.Add(r);
-            // Accepting right after the Add means new rows never count as unsaved changes. Only
-            // edits and pending deletes do.
-            this.dt.AcceptChanges();
 
             this.show_message("Record Successfully Save");
         }
@@ -489,6 +488,7 @@ namespace UPLFileCreator
                             this.show_message("Invalid date on file, it must be greater than or equal to the system date!");
                             this.dataGridView1.DataSource = null;
                             unload_all_workspace();
+                            this.tDbFile.Text = string.Empty;
                             return;
                         }
                         this.show_message("Date on file is: " + PayrollClass.PayrollClass.payroll_date.Date.ToString("MM/dd/yyyy") + " system may continue processing of file!");
@@ -802,8 +802,8 @@ namespace UPLFileCreator
             {
                 for (a = 0; a <= this.dt.Rows.Count - 1; a++)
                 {
-                    // Any row that is Added, Modified or Deleted counts as pending. Since adds and
-                    // deletes are accepted at once, in practice this means edits not yet exported.
+                    // Any row that is Added, Modified or Deleted counts as pending. Since deletes are
+                    // accepted at once, in practice this means adds and edits not yet exported.
                     if (this.dt.Rows[a].RowState != System.Data.DataRowState.Unchanged)
                     {
                         return true;
@@ -828,8 +828,7 @@ namespace UPLFileCreator
         {
             decimal runningTotal = new decimal(0);
 
-            // The labels are reset only when dt is null. An empty but loaded table leaves the
-            // previous totals on screen.
+            // The labels are reset to zero when dt is null or empty.
             if (this.dt != null)
             {
                 if (dt.Rows.Count > 0)
@@ -845,7 +844,7 @@ namespace UPLFileCreator
                     this.lblCount.Text = "Total number of Record(s): " + dt.Rows.Count;
                 }
             }
-            else
+            if (this.dt == null || dt.Rows.Count == 0)
             {
                 this.lblCount.Text = "Total number of Record(s): 0";
                 this.LBLAMOUNT.Text = "Total amount: 0";
@@ -1069,25 +1068,23 @@ namespace UPLFileCreator
                         sFile.FileName = get_Filename(XLSFastCheckFile.Replace(".XLS", ""));
                     }
 
-                    // FilterIndex is 1-based. The chosen type replaces the last three characters
-                    // of the name. For example, "D:\out\PAY.ccc" becomes "D:\out\PAY.CCC". A
-                    // cancelled dialog takes the working file's name, which counts as a cancel
-                    // below.
+                    // FilterIndex is 1-based. The chosen type of the copy replaces the last three
+                    // characters of the name. For example, "D:\out\PAY.ccc" becomes
+                    // "D:\out\PAY.CCC". A cancelled dialog takes the working file's name, which
+                    // counts as a cancel below.
                     if (sFile.ShowDialog() != DialogResult.OK)
                         this.sFile.FileName = get_Filename(PayrollClass.PayrollClass.tempo_ups);
                     else if ((sFile.FilterIndex.Equals(1)) == true)
                     {
-                        PayrollClass.PayrollClass.extensionname = "CCC";
                         this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + ("CCC");
                     }
                     else if ((sFile.FilterIndex.Equals(2)) == true)
                     {
-                        PayrollClass.PayrollClass.extensionname = "TXT";
                         this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + ("TXT");
                     }
 
-                    // The backup is written to the working file for the current type before the
-                    // user's copy. Input from CCC, or any unmatched type, goes to tempo_ups.
+                    // The backup is written to the working file for the loaded file's type before
+                    // the user's copy. Input from CCC, or any unmatched type, goes to tempo_ups.
                     if (PayrollClass.PayrollClass.extensionname == "txt" || PayrollClass.PayrollClass.extensionname == "TXT")
                     {
                         PayrollClass.PayrollClass.export_to_file_txt.export_to_file_cash(this.dt, PayrollClass.PayrollClass.tempo_txt);

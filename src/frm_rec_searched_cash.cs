@@ -105,10 +105,11 @@ namespace UPLFileCreator
 
             searchedrec.Clear();
             // Clear removes rows but keeps tables, so after the first merge Tables[0] is reused
-            // for later searches. When Select returns no rows, nothing is merged.
+            // for later searches. When Select returns no rows, nothing is merged, and the grid
+            // stays unbound.
             searchedrec.Merge(searchdt1.Select(filter, sortorder));
 
-            if (searchedrec.Tables.Count.Equals(0))
+            if (searchedrec.Tables.Count.Equals(0) || searchedrec.Tables[0].Rows.Count.Equals(0))
             {
                 return;
             }

@@ -9,6 +9,7 @@ namespace UPLFileCreator
     {
         cs_fastbuck_validator cs_validator = new cs_fastbuck_validator();
         string error_msg = "";
+        // The grid row picked for Save and Delete; -1 while none is (see clear_text).
         public int rowindex;
 
         public frm_record_error_cash()
@@ -19,6 +20,8 @@ namespace UPLFileCreator
         private void frm_record_error_cash_Load(object sender, EventArgs e)
         {
             grdInvalidRec.DataSource = PayrollClass.PayrollClass.errdt;
+            // The form is shown again for each load: nothing of the last one stays picked.
+            clear_text();
         }
 
         private void cmdClose_Click(object sender, EventArgs e)
@@ -52,6 +55,9 @@ namespace UPLFileCreator
         {
             DataRow newRecordFound;
             error_msg = String.Empty;
+
+            if (rowindex < 0)
+                return;
 
             if (txtLName.Text.Equals(String.Empty))
             {
@@ -136,10 +142,10 @@ namespace UPLFileCreator
                     // failure at this step leaves the record in errdt rather than losing it.
                     PayrollClass.PayrollClass.recdt.Rows.Add(newRecordFound);
                     PayrollClass.PayrollClass.recdt.AcceptChanges();
-                    // rowindex is the grid row last clicked. Deleting and accepting shifts the
-                    // rows below it up, so the clerk must pick a row again before the next Save or
-                    // Delete.
-                    PayrollClass.PayrollClass.errdt.Rows[rowindex].Delete();
+                    // rowindex is the grid row last clicked, found through the grid's view so that a
+                    // sorted grid removes the row shown. clear_text then unsets it, so the clerk
+                    // must pick a row again before the next Save or Delete.
+                    PayrollClass.PayrollClass.errdt.DefaultView[rowindex].Delete();
                     PayrollClass.PayrollClass.errdt.AcceptChanges();
                     show_message("Record successfully changed!");
                     clear_text();
@@ -149,11 +155,11 @@ namespace UPLFileCreator
 
         private void cmdDelete_Click(object sender, EventArgs e)
         {
-            if (show_message_question("Are you sure you want to delete information?"))
+            if (rowindex >= 0 && show_message_question("Are you sure you want to delete information?"))
             {
                 // Same rowindex rule as in Save. Accepting the change removes the row from errdt
                 // immediately.
-                PayrollClass.PayrollClass.errdt.Rows[rowindex].Delete();
+                PayrollClass.PayrollClass.errdt.DefaultView[rowindex].Delete();
                 PayrollClass.PayrollClass.errdt.AcceptChanges();
                 show_message("Successfully Deleted");
             }
@@ -177,6 +183,7 @@ namespace UPLFileCreator
             txtFname.Text = String.Empty;
             txtLName.Text = String.Empty;
             rchError.Text = String.Empty;
+            rowindex = -1;
         }
 
         private void show_message(string msg)
@@ -194,9 +201,9 @@ namespace UPLFileCreator
 
         /// <summary>
         /// Loads the clicked grid row into the edit fields and records its index as rowindex, which
-        /// Save and Delete later use against errdt. Header clicks (RowIndex -1) are ignored. Grid
-        /// columns are read by position, so columns 0 to 7 must stay in the order transaction code,
-        /// branch, company, date, amount, card, name, error.
+        /// Save and Delete later use against errdt's view. Header clicks (RowIndex -1) are
+        /// ignored. Grid columns are read by position, so columns 0 to 7 must stay in the order
+        /// transaction code, branch, company, date, amount, card, name, error.
         /// </summary>
         private void grdInvalidRec_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -204,22 +211,32 @@ namespace UPLFileCreator
 
             if (e.RowIndex >= 0)
             {
+                // Nothing of the row clicked before stays in the fields.
+                clear_text();
                 txtTransCode.Text = grdInvalidRec[0, e.RowIndex].Value.ToString();
                 txtBrchCode.Text = grdInvalidRec[1, e.RowIndex].Value.ToString();
                 txtCompCode.Text = grdInvalidRec[2, e.RowIndex].Value.ToString();
                 
                 // An 8-character date is taken as yyyyMMdd and shown as MM/dd/yyyy, for example
                 // 20240315 becomes 03/15/2024. Any other length is read as MMddyy, so 031524
-                // becomes 03/15/2024.
-                if (grdInvalidRec[3, e.RowIndex].Value.ToString().Length == 8)
+                // becomes 03/15/2024. A date too short or not a real one (month 13) shows today,
+                // for the clerk to correct.
+                try
                 {
-                    cboPayDate.Text = grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2) + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(6, 2)
-                        + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(0, 4);
+                    if (grdInvalidRec[3, e.RowIndex].Value.ToString().Length == 8)
+                    {
+                        cboPayDate.Text = grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2) + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(6, 2)
+                            + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(0, 4);
+                    }
+                    else
+                    {
+                        cboPayDate.Text = grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(0, 2) + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(2, 2)
+                            + "/20" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2);
+                    }
                 }
-                else
+                catch (Exception)
                 {
-                    cboPayDate.Text = grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(0, 2) + "/" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(2, 2)
-                        + "/20" + grdInvalidRec[3, e.RowIndex].Value.ToString().Substring(4, 2);
+                    cboPayDate.Value = DateTime.Today;
                 }
                 
                 // A 12-character card value starting with "00" has those two characters dropped
@@ -234,7 +251,7 @@ namespace UPLFileCreator
                     empname = PayrollClass.PayrollClass.input_validator.convert_name_to_array(grdInvalidRec[6, e.RowIndex].Value.ToString());
 
                 // Amount is loaded only when the name splits, so a row whose name cannot be parsed
-                // leaves the amount box as it was.
+                // leaves the name and amount boxes empty.
                 if (empname != null)
                 {
                     txtLName.Text = empname[0].ToString().Trim();

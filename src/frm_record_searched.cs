@@ -110,12 +110,12 @@ namespace UPLFileCreator
             filter = recordsort + " Like '" + escape_like_value(recordtosearch) + "%'";
             sort = recordsort + " DESC";
             // Clear empties the rows but keeps any table from a previous search, so a later search
-            // that matches nothing still leaves Tables[0] in place.
+            // that matches nothing still leaves Tables[0] in place, empty.
             searchedrec.Clear();
-            // Merge only adds a table when Select returns rows; with no matches the DataSet stays
-            // without tables, and the next line leaves the grid unbound.
+            // Merge only adds a table when Select returns rows; with no matches the DataSet has no
+            // table or an empty one, and the next line leaves the grid unbound.
             searchedrec.Merge(source.Select(filter, sort));
-            if (searchedrec.Tables.Count == 0)return;
+            if (searchedrec.Tables.Count == 0 || searchedrec.Tables[0].Rows.Count == 0)return;
             grdRecordSearched.DataSource = searchedrec.Tables[0];
         }
 

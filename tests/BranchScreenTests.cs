@@ -83,8 +83,11 @@ public class BranchScreenTests : ScreenTest
     [Fact]
     public void Browse_LoadsOnTheScreensOwnThread()
     {
-        BrowseForFile(screen, Ups("PAY.UPL", "001", "001"));
+        // Going on with the valid payees writes the new file there and then, with the branch's code.
+        string copy = Path.Combine(Folder, "NEW");
+        BrowseForFile(screen, Ups("PAY.UPL", "001", "001", "002"), "Would you like to proceed", DialogResult.Yes, "Save As", Dialogs.File(copy));
         Assert.Equal("Total number of Record/s: 2", Text(screen, "lblCount"));
+        Assert.Equal(new[] { "777", "777" }, File.ReadAllLines(copy + ".ups").Select(line => line.Substring(3, 3)));
     }
 
     [Fact]

@@ -56,6 +56,7 @@ public class CashScreenTests : ScreenTest
             var seen = Load(screen, past, "Do you want to edit", DialogResult.No);
             Assert.Contains("Invalid date on file, it must be greater than or equal to the system date!", seen);
             Assert.Null(Table(screen));
+            Assert.Equal(new[] { "Please select Payroll File" }, Dialogs.Answer(() => Dialogs.Click(screen, "btnAdd_Click")));
 
             Load(screen, future, "Do you want to edit", DialogResult.No);
             Assert.Equal(1, Table(screen).Rows.Count);
@@ -113,12 +114,44 @@ public class CashScreenTests : ScreenTest
         };
         Continue(false, screen => Load(screen, path, "Invalid Account/s", work, "Do you want to edit", DialogResult.Yes));
 
+        // A short line, whose date and card are short, and a date in month 13.
+        path = Ccc(Fixed("001", "000000040000", "00123456789X", Names("TAN", "LEA")), "00100112340101",
+            Fixed("001", "000000060000", "001234567895", Names("CRUZ", "BEN"), "130126"));
+        Action<Form> odd = form =>
+        {
+            foreach (int row in new[] { 2, 3 })
+            {
+                Dialogs.Field<DateTimePicker>(form, "cboPayDate").Value = PayDate;
+                Dialogs.Call(form, "grdInvalidRec_CellClick", null, new DataGridViewCellEventArgs(0, row));
+                Assert.Equal(DateTime.Today, Dialogs.Field<DateTimePicker>(form, "cboPayDate").Value.Date);
+            }
+            Assert.Equal("1234567895", Text(form, "txtAccountNo"));
+
+            // Sorted by name, LIM is the grid's third row; Delete again, with no row picked, removes nothing.
+            DataGridView grid = Dialogs.Field<DataGridView>(form, "grdInvalidRec");
+            grid.Sort(grid.Columns[6], System.ComponentModel.ListSortDirection.Ascending);
+            Dialogs.Call(form, "grdInvalidRec_CellClick", null, new DataGridViewCellEventArgs(0, 2));
+            Assert.Equal("LIM", Text(form, "txtLName"));
+            Dialogs.Answer(() => Dialogs.Click(form, "cmdDelete_Click"), "Are you sure", DialogResult.Yes);
+            Dialogs.Answer(() => Dialogs.Click(form, "cmdDelete_Click"), "Are you sure", DialogResult.Yes);
+            Assert.Equal(new[] { "TAN, LEA", ", ", "CRUZ, BEN" }, Payroll.errdt.Rows.Cast<DataRow>().Select(r => r["EmpName"]));
+            Dialogs.Call(form, "grdInvalidRec_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Dialogs.Click(form, "cmdClose_Click");
+        };
         Continue(false, screen =>
         {
-            var seen = Load(screen, path, "Invalid Account/s", CloseInvalidDialog, "Discard these", DialogResult.Yes,
+            var seen = Load(screen, path, "Invalid Account/s", odd, "Discard these", DialogResult.Yes,
                 "Do you want to edit", DialogResult.Yes);
             Assert.Contains("Record/s with pending changes will be deleted from the Payment File!", seen);
             Assert.Null(Payroll.errdt);
+
+            // Shown again for the next load, Delete with no row picked there removes nothing.
+            Load(screen, path, "Invalid Account/s", (Action<Form>)(form =>
+            {
+                Dialogs.Answer(() => Dialogs.Click(form, "cmdDelete_Click"), "Are you sure", DialogResult.Yes);
+                Assert.Equal(4, Payroll.errdt.Rows.Count);
+                Dialogs.Click(form, "cmdClose_Click");
+            }), "Discard these", DialogResult.Yes, "Do you want to edit", DialogResult.Yes);
         });
     }
 
@@ -145,6 +178,8 @@ public class CashScreenTests : ScreenTest
             Save(screen, "PENDUKO", "PEDRO", "100", "1234567899");
             Assert.Equal("0000001234567899", Table(screen).Rows[2]["AccountNo"]);
             Assert.Equal("Total amount: 4,100.50", Text(screen, "LBLAMOUNT"));
+            Assert.Equal(new[] { "There are pending record(s) to be saved. Discard Changes?" },
+                Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.No));
 
             Dialogs.Call(screen, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(0, 1));
             Assert.Equal("SANTOS", Text(screen, "tLName"));
@@ -157,6 +192,13 @@ public class CashScreenTests : ScreenTest
             Assert.Equal(new[] { "SANTOS, MARIA", "PENDUKO, PEDRO" }, Table(screen).Rows.Cast<DataRow>().Select(r => r["emp_name"]));
             Assert.Equal("Total number of Record(s): 2", Text(screen, "lblCount"));
             Assert.Equal("Total amount: 3,100.00", Text(screen, "LBLAMOUNT"));
+
+            while (Table(screen).Rows.Count > 0)
+            {
+                Dialogs.Call(screen, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
+                Dialogs.Answer(() => Dialogs.Click(screen, "btnDelete_Click"), "Are you sure", DialogResult.Yes);
+            }
+            Assert.Equal(new[] { "Total number of Record(s): 0", "Total amount: 0" }, new[] { Text(screen, "lblCount"), Text(screen, "LBLAMOUNT") });
         });
     }
 
@@ -175,6 +217,15 @@ public class CashScreenTests : ScreenTest
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records", Search(1, "dela", "1 record(s) found!"));
             Assert.Equal(0, Dialogs.Field<int>(screen, "rowindex"));
             Assert.Equal("JUAN", Text(screen, "tFname"));
+
+            // Sorted by name from Z, the searched payee is the grid's second row and the table's first.
+            DataGridView grid = Dialogs.Field<DataGridView>(screen, "dataGridView1");
+            grid.Sort(grid.Columns[1], System.ComponentModel.ListSortDirection.Descending);
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records", Search(0, "001234567890", "1 record(s) found!"));
+            Type(screen, "tAmount", "20");
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to update", DialogResult.Yes);
+            Assert.Equal(new[] { "DELA CRUZ, JUAN 20.00", "SANTOS, MARIA 2,500.50" },
+                Table(screen).Rows.Cast<DataRow>().Select(r => r["emp_name"] + " " + r["Amount"]));
 
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records",
                 Search(0, "", "Please input Employee's Account Number to search!"));

@@ -40,17 +40,27 @@ public class Form1Tests : ScreenTest
 
             Load(screen, txt, "Do you want to edit", DialogResult.No);
             Assert.Equal("Total number of Record(s): 1", Text(screen, "lblCount"));
+
+            string past = Write("PAST.UPS", Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN"), "010120"));
+            Assert.Contains("Invalid date on file, it must be greater than or equal to the system date!", Load(screen, past, "Do you want to edit", DialogResult.No));
+            Assert.Equal(new[] { "Please select Payroll File" }, Dialogs.Answer(() => Dialogs.Click(screen, "btnAdd_Click")));
         });
     }
 
     [Fact]
     public void Browse_LoadsOnTheScreensOwnThread()
     {
-        string ups = Write("PAY.UPS", Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN")));
+        Directory.CreateDirectory(Path.Combine(Folder, "my.dir"));
+        string ups = Write("my.dir/PAY.UPS", Fixed("001", "000000150000", "0012345678901234", Names("DELA CRUZ", "JUAN")));
+        string bare = Write("my.dir/PAYROLL", File.ReadAllLines(Ups()).Take(2).ToArray());
         Continue(true, screen =>
         {
             BrowseForFile(screen, ups, "Do you want to edit", DialogResult.Yes);
             Assert.Equal("Total number of Record(s): 1", Text(screen, "lblCount"));
+            Assert.Equal("UPS", Payroll.extensionname);
+            BrowseForFile(screen, bare, "Do you want to edit", DialogResult.Yes);
+            Assert.Equal("Total number of Record(s): 2", Text(screen, "lblCount"));
+            Assert.Equal("", Payroll.extensionname);
         });
     }
 
@@ -95,6 +105,8 @@ public class Form1Tests : ScreenTest
                 Assert.Equal(r[4], Save(screen, r).Last());
             Save(screen, "PENDUKO", "PEDRO", "100", "1234567890123");
             Assert.Equal("0001234567890123", Table(screen).Rows[2]["AccountNo"]);
+            Assert.Equal(new[] { "There are pending record(s) to be saved. Discard Changes?" },
+                Dialogs.Answer(() => Dialogs.Click(screen, "button1_Click"), "Discard Changes?", DialogResult.No));
 
             Dialogs.Call(screen, "dataGridView1_CellContentClick_1", null, new DataGridViewCellEventArgs(0, 1));
             Assert.Equal("MARIA", Text(screen, "tFname"));
@@ -106,6 +118,13 @@ public class Form1Tests : ScreenTest
             Dialogs.Answer(() => Dialogs.Click(screen, "btnDelete_Click"), "Are you sure", DialogResult.Yes);
             Assert.Equal("Total number of Record(s): 2", Text(screen, "lblCount"));
             Assert.Equal("Total amount: 2,100.00", Text(screen, "LBLAMOUNT"));
+
+            while (Table(screen).Rows.Count > 0)
+            {
+                Dialogs.Call(screen, "dataGridView1_CellContentClick_1", null, new DataGridViewCellEventArgs(0, 0));
+                Dialogs.Answer(() => Dialogs.Click(screen, "btnDelete_Click"), "Are you sure", DialogResult.Yes);
+            }
+            Assert.Equal(new[] { "Total number of Record(s): 0", "Total amount: 0" }, new[] { Text(screen, "lblCount"), Text(screen, "LBLAMOUNT") });
         });
     }
 
@@ -125,6 +144,16 @@ public class Form1Tests : ScreenTest
 
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", Search(1, "dela", "1 record(s) found!"));
             Assert.Equal(0, Dialogs.Field<int>(screen, "rowindex"));
+
+            // Sorted by name, the searched payee is the grid's second row and the third of the table.
+            Save(screen, "PENDUKO", "PEDRO", "100", "1234567890");
+            DataGridView grid = Dialogs.Field<DataGridView>(screen, "dataGridView1");
+            grid.Sort(grid.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+            Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s", Search(0, "0000001234567890", "1 record(s) found!"));
+            Type(screen, "tAmount", "20");
+            Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to update", DialogResult.Yes);
+            Assert.Equal(new[] { "DELA CRUZ, JUAN 1,500.00", "SANTOS, MARIA 10.00", "PENDUKO, PEDRO 20.00" },
+                Table(screen).Rows.Cast<DataRow>().Select(r => r["emp_name"] + " " + r["Amount"]));
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
                 Search(0, "", "Please input Employee's Account Number to search!"));
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
@@ -150,7 +179,8 @@ public class Form1Tests : ScreenTest
             Dialogs.Answer(() => Dialogs.Click(screen, "btnExport_Click"), "Save As", Dialogs.File(Path.Combine(Folder, "COPY"), 2));
             string[] txt = File.ReadAllLines(Path.Combine(Folder, "COPY.TXT"));
             Assert.Equal("001,001,1234," + PayDate.ToString("yyyyMMdd") + ",1500.00,0012345678901234,DELA CRUZ,JUAN", txt[0]);
-            Assert.Equal(txt, File.ReadAllLines(Payroll.tempo_txt));
+            Assert.False(File.Exists(Payroll.tempo_txt));
+            Assert.Equal(File.ReadAllLines(ups).Take(2), File.ReadAllLines(Payroll.tempo_ups));
             Assert.Equal(2, PayrollClassTests.Load(Path.Combine(Folder, "COPY.TXT")).Tables["dtPayroll"].Rows.Count);
         });
     }
