@@ -805,6 +805,9 @@ namespace UPLFileCreator {
                     frm_recsearched.ShowDialog();
                     if (PayrollClass.PayrollClass.searched_acctno != "") {
                         rowindex=setvalue_searchedacctno();
+                        // A sorted grid's copy served to find the row; the grid's clicks read the
+                        // loaded table again.
+                        PayrollClass.PayrollClass.recdt = dt;
                         arrange_button("UPDATE");
                         dataGridView1[0, rowindex].Selected = true;
                         DataGridViewRow newDataRow = dataGridView1.Rows[rowindex];

@@ -252,6 +252,9 @@ namespace UPLFileCreator
                     if (PayrollClass.PayrollClass.searched_acctno != "")
                     {
                         this.rowindex = setvalue_searchedacctno();
+                        // A sorted grid's copy served to find the row; the grid's clicks read the
+                        // loaded table again.
+                        PayrollClass.PayrollClass.recdt = this.dt;
                         this.arrange_button("UPDATE");
                         dataGridView1[0, this.rowindex].Selected = true;
                         DataGridViewRow row = this.dataGridView1.Rows[this.rowindex];

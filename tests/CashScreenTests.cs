@@ -226,6 +226,9 @@ public class CashScreenTests : ScreenTest
             Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to update", DialogResult.Yes);
             Assert.Equal(new[] { "DELA CRUZ, JUAN 20.00", "SANTOS, MARIA 2,500.50" },
                 Table(screen).Rows.Cast<DataRow>().Select(r => r["emp_name"] + " " + r["Amount"]));
+            Save(screen, "ABAD", "ANA", "100", "1234567899");
+            Dialogs.Call(screen, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(0, 2));
+            Assert.Equal("ABAD", Text(screen, "tLName"));
 
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Records",
                 Search(0, "", "Please input Employee's Account Number to search!"));

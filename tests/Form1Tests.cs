@@ -154,6 +154,9 @@ public class Form1Tests : ScreenTest
             Dialogs.Answer(() => Dialogs.Click(screen, "btnSave_Click"), "Do you want to update", DialogResult.Yes);
             Assert.Equal(new[] { "DELA CRUZ, JUAN 1,500.00", "SANTOS, MARIA 10.00", "PENDUKO, PEDRO 20.00" },
                 Table(screen).Rows.Cast<DataRow>().Select(r => r["emp_name"] + " " + r["Amount"]));
+            Save(screen, "ZULU", "ZED", "100", "1234567899");
+            Dialogs.Call(screen, "dataGridView1_CellContentClick_1", null, new DataGridViewCellEventArgs(0, 3));
+            Assert.Equal("ZULU", Text(screen, "tLName"));
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
                 Search(0, "", "Please input Employee's Account Number to search!"));
             Dialogs.Answer(() => Dialogs.Click(screen, "cmdSearch_Click"), "Search Record/s",
