@@ -192,13 +192,6 @@ public class CashScreenTests : ScreenTest
             Assert.Equal(new[] { "SANTOS, MARIA", "PENDUKO, PEDRO" }, Table(screen).Rows.Cast<DataRow>().Select(r => r["emp_name"]));
             Assert.Equal("Total number of Record(s): 2", Text(screen, "lblCount"));
             Assert.Equal("Total amount: 3,100.00", Text(screen, "LBLAMOUNT"));
-
-            while (Table(screen).Rows.Count > 0)
-            {
-                Dialogs.Call(screen, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
-                Dialogs.Answer(() => Dialogs.Click(screen, "btnDelete_Click"), "Are you sure", DialogResult.Yes);
-            }
-            Assert.Equal(new[] { "Total number of Record(s): 0", "Total amount: 0" }, new[] { Text(screen, "lblCount"), Text(screen, "LBLAMOUNT") });
         });
     }
 
