@@ -680,20 +680,17 @@ namespace UPLFileCreator {
 
             decimal sum = new decimal(0);
 
-            if (dt != null)
+            if (dt != null && dt.Rows.Count > 0)
             {
-                if (dt.Rows.Count > 0)
-                {
 
-                    for (int i=0;i <= dt.Rows.Count-1;i++) {
-                        sum += Convert.ToDecimal(dt.Rows[i]["amount"]);
-                    }
-                    // Two rows of "1,234.50" and ".50" give "Total amount: 1,235.00".
-                    LBLAMOUNT.Text="Total amount: "+sum.ToString("##,##.00");
-                    lblCount.Text = "Total number of Record(s): " + dt.Rows.Count;
+                for (int i=0;i <= dt.Rows.Count-1;i++) {
+                    sum += Convert.ToDecimal(dt.Rows[i]["amount"]);
                 }
+                // Two rows of "1,234.50" and ".50" give "Total amount: 1,235.00".
+                LBLAMOUNT.Text="Total amount: "+sum.ToString("##,##.00");
+                lblCount.Text = "Total number of Record(s): " + dt.Rows.Count;
             }
-            if (dt == null || dt.Rows.Count == 0) {
+            else {
                 lblCount.Text = "Total number of Record(s): 0";
                 LBLAMOUNT.Text="Total amount: " + 0;
             }

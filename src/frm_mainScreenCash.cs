@@ -832,22 +832,19 @@ namespace UPLFileCreator
             decimal runningTotal = new decimal(0);
 
             // The labels are reset to zero when dt is null or empty.
-            if (this.dt != null)
+            if (this.dt != null && dt.Rows.Count > 0)
             {
-                if (dt.Rows.Count > 0)
+                for (int i = 0; i <= dt.Rows.Count - 1; i++)
                 {
-                    for (int i = 0; i <= dt.Rows.Count - 1; i++)
-                    {
-                        // The amounts are formatted text such as "1,234.50". Convert.ToDecimal
-                        // parses the group separator under the current culture.
-                        runningTotal = runningTotal + Convert.ToDecimal(dt.Rows[i]["amount"]);
-                    }
-                    // "##,##.00" prints 1234567.5 as "1,234,567.50" and 0.5 as ".50".
-                    this.LBLAMOUNT.Text = "Total amount: " + runningTotal.ToString("##,##.00");
-                    this.lblCount.Text = "Total number of Record(s): " + dt.Rows.Count;
+                    // The amounts are formatted text such as "1,234.50". Convert.ToDecimal
+                    // parses the group separator under the current culture.
+                    runningTotal = runningTotal + Convert.ToDecimal(dt.Rows[i]["amount"]);
                 }
+                // "##,##.00" prints 1234567.5 as "1,234,567.50" and 0.5 as ".50".
+                this.LBLAMOUNT.Text = "Total amount: " + runningTotal.ToString("##,##.00");
+                this.lblCount.Text = "Total number of Record(s): " + dt.Rows.Count;
             }
-            if (this.dt == null || dt.Rows.Count == 0)
+            else
             {
                 this.lblCount.Text = "Total number of Record(s): 0";
                 this.LBLAMOUNT.Text = "Total amount: 0";
