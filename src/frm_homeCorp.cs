@@ -93,14 +93,9 @@ namespace UPLFileCreator
                 status = false;
             }
 
-            // The loop has closed the file when it read null, so status is never true here; an
-            // unopened file has nothing to close.
+            // The loop closes the file when it reads null; an unopened file has nothing to close.
             if (input_file != null)
             {
-                if (status)
-                {
-                    input_file.close_input();
-                }
                 input_file = null;
             }
         }
