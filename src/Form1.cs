@@ -1,4 +1,3 @@
-#pragma warning disable 108
 using PayrollClass;
 namespace UPLFileCreator {
     using System;
@@ -115,7 +114,7 @@ namespace UPLFileCreator {
             
             for (int i=0;i < dt.DefaultView.Count;i++)
             {
-                if (dt.DefaultView[i]["AccountNo"].ToString()==tAccountNo.Text.ToString())
+                if (dt.DefaultView[i]["AccountNo"].ToString()==tAccountNo.Text)
                     rowindex=i;          
             }
 
@@ -544,26 +543,26 @@ namespace UPLFileCreator {
                     // The suggested save name is the temporary file's name without its extension.
                     // Any other input type falls back to tempo_pde unchanged.
                     if(PayrollClass.PayrollClass.extensionname.ToUpper()=="TXT"){
-                        getLength = PayrollClass.PayrollClass.tempo_txt.ToString();
+                        getLength = PayrollClass.PayrollClass.tempo_txt;
                         this.sFile.FileName = get_Filename(getLength.Replace(".TXT", ""));
                         PayrollClass.PayrollClass.getlength = getLength;
                     }else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "UPS") {
-                        getLength = PayrollClass.PayrollClass.tempo_ups.ToString();
+                        getLength = PayrollClass.PayrollClass.tempo_ups;
                         PayrollClass.PayrollClass.getlength = getLength;
                         this.sFile.FileName = get_Filename(getLength.Replace(".UPS", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "CSV") {
-                        getLength = PayrollClass.PayrollClass.tempo_csv.ToString();
+                        getLength = PayrollClass.PayrollClass.tempo_csv;
                         PayrollClass.PayrollClass.getlength = getLength;
                         this.sFile.FileName = get_Filename(getLength.Replace(".CSV","") );
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "XLS") {
-                        getLength = PayrollClass.PayrollClass.tempo_xls.ToString();
+                        getLength = PayrollClass.PayrollClass.tempo_xls;
                         PayrollClass.PayrollClass.getlength = getLength;
                         this.sFile.FileName = get_Filename(getLength.Replace(".XLS",""));
                     }
                     else {
-                        getLength = PayrollClass.PayrollClass.tempo_pde.ToString();
+                        getLength = PayrollClass.PayrollClass.tempo_pde;
                         PayrollClass.PayrollClass.getlength = getLength;
                         this.sFile.FileName = get_Filename(getLength);
                     }
@@ -574,9 +573,9 @@ namespace UPLFileCreator {
                     if (sFile.ShowDialog() != DialogResult.OK) {
                         this.sFile.FileName = get_Filename(PayrollClass.PayrollClass.tempo_ups);
                     }else if (sFile.FilterIndex.Equals(1)){
-                        this.sFile.FileName = (this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3)) + "UPS";
+                        this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + "UPS";
                     }else if (this.sFile.FilterIndex.Equals(2)){
-                        this.sFile.FileName = (this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3)) + "TXT";
+                        this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + "TXT";
                     }
 
                     if (PayrollClass.PayrollClass.extensionname == "txt" || PayrollClass.PayrollClass.extensionname == "TXT"){
@@ -678,7 +677,7 @@ namespace UPLFileCreator {
         /// </summary>
         private void total_records() {
 
-            decimal sum = new decimal(0);
+            decimal sum = 0;
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -878,8 +877,8 @@ namespace UPLFileCreator {
                         // last name and index 1 is the first name.
                         if (splitname != null)
                         {
-                            tLName.Text = splitname[0].ToString().Trim();
-                            tFname.Text = splitname[1].ToString().Trim();
+                            tLName.Text = splitname[0].Trim();
+                            tFname.Text = splitname[1].Trim();
                             // ".00" is how a zero amount looks after "#,###.00" formatting. The
                             // amount box is then left as it was.
                             if (PayrollClass.PayrollClass.recdt.Rows[i]["Amount"].ToString() != ".00")
@@ -913,8 +912,8 @@ namespace UPLFileCreator {
                 {
                     splitname = PayrollClass.PayrollClass.input_validator.convert_name_to_array(this.dataGridView1[1, e.RowIndex].Value.ToString());
                 }
-                tLName.Text = splitname[0].ToString().Trim();
-                tFname.Text = splitname[1].ToString().Trim();
+                tLName.Text = splitname[0].Trim();
+                tFname.Text = splitname[1].Trim();
                 if (PayrollClass.PayrollClass.recdt.Rows[e.RowIndex]["Amount"].ToString() != ".00")
                 {
                     tAmount.Text = PayrollClass.PayrollClass.input_validator.convert_validamount(PayrollClass.PayrollClass.recdt.Rows[e.RowIndex]["Amount"].ToString());

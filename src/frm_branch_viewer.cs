@@ -420,7 +420,7 @@ namespace UPLFileCreator
             {
                 msg = "Execution of this function is restricted!" + Environment.NewLine +
                       "This is for Contoso Agency only, " + Environment.NewLine +
-                      "You are trying to process " + PayrollClass.PayrollClass.company_code.ToString() + " - " + PayrollClass.PayrollClass.company_name;
+                      "You are trying to process " + PayrollClass.PayrollClass.company_code + " - " + PayrollClass.PayrollClass.company_name;
                 show_message(msg);
             }
         }

@@ -208,8 +208,8 @@ namespace UPLFileCreator
                     // convert_name_to_array is expected to return the last name at index 0 and the
                     // first name at index 1. This mirrors the "LAST, FIRST" form written by
                     // addRecord and editRecord.
-                    tLName.Text = name_splitter[0].ToString().Trim();
-                    tFname.Text = name_splitter[1].ToString().Trim();
+                    tLName.Text = name_splitter[0].Trim();
+                    tFname.Text = name_splitter[1].Trim();
 
                     // Amounts are stored formatted with "#,###.00", so zero is stored as ".00". A
                     // zero amount leaves the previous text in tAmount instead of filling it.
@@ -312,7 +312,7 @@ namespace UPLFileCreator
             // (its view), so a sorted grid edits the row that was picked.
             for (int i = 0; i < this.dt.DefaultView.Count; i++)
             {
-                if (dt.DefaultView[i]["AccountNo"].ToString() == this.tAccountNo.Text.ToString())
+                if (dt.DefaultView[i]["AccountNo"].ToString() == this.tAccountNo.Text)
                 {
                     this.rowindex = i;
                 }
@@ -458,7 +458,7 @@ namespace UPLFileCreator
                     }
                 }
             }
-            if ((this.dt != null) == true)
+            if (this.dt != null)
             {
                 if (dt.Rows.Count > 0)
                 {
@@ -829,7 +829,7 @@ namespace UPLFileCreator
         /// </summary>
         private void total_records()
         {
-            decimal runningTotal = new decimal(0);
+            decimal runningTotal = 0;
 
             // The labels are reset to zero when dt is null or empty.
             if (this.dt != null && dt.Rows.Count > 0)
@@ -995,8 +995,8 @@ namespace UPLFileCreator
                         }
                         if (name_splitter != null)
                         {
-                            tLName.Text = name_splitter[0].ToString().Trim();
-                            tFname.Text = name_splitter[1].ToString().Trim();
+                            tLName.Text = name_splitter[0].Trim();
+                            tFname.Text = name_splitter[1].Trim();
                             if (PayrollClass.PayrollClass.recdt.Rows[i]["Amount"].ToString() != ".00")
                             {
                                 tAmount.Text = PayrollClass.PayrollClass.input_validator.convert_validamount(PayrollClass.PayrollClass.recdt.Rows[i]["Amount"].ToString());
@@ -1045,25 +1045,25 @@ namespace UPLFileCreator
                     // type, without its extension.
                     if (PayrollClass.PayrollClass.extensionname.ToUpper() == "TXT")
                     {
-                        string TXTFastCheckFile = PayrollClass.PayrollClass.tempo_txt.ToString();
+                        string TXTFastCheckFile = PayrollClass.PayrollClass.tempo_txt;
                         PayrollClass.PayrollClass.getlength = TXTFastCheckFile;
                         sFile.FileName = get_Filename(TXTFastCheckFile.Replace(".TXT", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "CCC")
                     {
-                        UPSFastCheckFile = PayrollClass.PayrollClass.tempo_ups.ToString();
+                        UPSFastCheckFile = PayrollClass.PayrollClass.tempo_ups;
                         PayrollClass.PayrollClass.getlength = UPSFastCheckFile;
                         sFile.FileName = get_Filename(UPSFastCheckFile.Replace(".CCC", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "CSV")
                     {
-                        string CSVFastCheckFile = PayrollClass.PayrollClass.tempo_csv.ToString();
+                        string CSVFastCheckFile = PayrollClass.PayrollClass.tempo_csv;
                         PayrollClass.PayrollClass.getlength = CSVFastCheckFile;
                         sFile.FileName = get_Filename(CSVFastCheckFile.Replace(".CSV", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "XLS")
                     {
-                        string XLSFastCheckFile = PayrollClass.PayrollClass.tempo_xls.ToString();
+                        string XLSFastCheckFile = PayrollClass.PayrollClass.tempo_xls;
                         PayrollClass.PayrollClass.getlength = XLSFastCheckFile;
                         sFile.FileName = get_Filename(XLSFastCheckFile.Replace(".XLS", ""));
                     }
@@ -1074,13 +1074,13 @@ namespace UPLFileCreator
                     // counts as a cancel below.
                     if (sFile.ShowDialog() != DialogResult.OK)
                         this.sFile.FileName = get_Filename(PayrollClass.PayrollClass.tempo_ups);
-                    else if ((sFile.FilterIndex.Equals(1)) == true)
+                    else if (sFile.FilterIndex.Equals(1))
                     {
-                        this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + ("CCC");
+                        this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + "CCC";
                     }
-                    else if ((sFile.FilterIndex.Equals(2)) == true)
+                    else if (sFile.FilterIndex.Equals(2))
                     {
-                        this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + ("TXT");
+                        this.sFile.FileName = this.sFile.FileName.Substring(0, this.sFile.FileName.Length - 3) + "TXT";
                     }
 
                     // The backup is written to the working file for the loaded file's type before

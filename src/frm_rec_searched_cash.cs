@@ -100,8 +100,8 @@ namespace UPLFileCreator
 
             // Quotes are doubled for the filter expression, and the trailing % makes this a prefix
             // match. For example, O'NEIL gives "Emp_Name Like 'O''NEIL%'".
-            string filter = recordsort.ToString() + " Like '" +  recordtosearch.Replace("'", "''") + "%'";
-            string sortorder = recordsort.ToString() + " " + "DESC";
+            string filter = recordsort + " Like '" +  recordtosearch.Replace("'", "''") + "%'";
+            string sortorder = recordsort + " DESC";
 
             searchedrec.Clear();
             // Clear removes rows but keeps tables, so after the first merge Tables[0] is reused

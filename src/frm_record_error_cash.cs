@@ -254,8 +254,8 @@ namespace UPLFileCreator
                 // leaves the name and amount boxes empty.
                 if (empname != null)
                 {
-                    txtLName.Text = empname[0].ToString().Trim();
-                    txtFname.Text = empname[1].ToString().Trim();
+                    txtLName.Text = empname[0].Trim();
+                    txtFname.Text = empname[1].Trim();
                     txtAmount.Text = PayrollClass.PayrollClass.input_validator.convert_validamount(grdInvalidRec[4, e.RowIndex].Value.ToString());
                 }
 
