@@ -726,9 +726,8 @@ namespace UPLFileCreator {
         /// saving the file accept at once, in practice this catches adds and edits.
         /// </summary>
         private bool check_if_has_changes() {
-            int i = 0;
             if (dt != null) {
-                for (i = 0; i <= dt.Rows.Count-1; i++) {
+                for (int i = 0; i <= dt.Rows.Count-1; i++) {
                     if (dt.Rows[i].RowState != DataRowState.Unchanged)
                         return true;
                 }
@@ -806,8 +805,7 @@ namespace UPLFileCreator {
                         PayrollClass.PayrollClass.recdt = dt;
                         arrange_button("UPDATE");
                         dataGridView1[0, rowindex].Selected = true;
-                        DataGridViewRow newDataRow = dataGridView1.Rows[rowindex];
-                        newDataRow.Selected = true;
+                        dataGridView1.Rows[rowindex].Selected = true;
                     }
                 
                 }

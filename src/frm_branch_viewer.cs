@@ -146,8 +146,7 @@ namespace UPLFileCreator
                     }
                     else if (dt_err.Rows.Count != 0 && dt.Rows.Count == 0)
                     {
-                        i = dt_err.Rows.Count;
-                        msg = i.ToString() + " INVALID Payroll records.  System is unable to proceed with the processing of" + Environment.NewLine +
+                        msg = dt_err.Rows.Count + " INVALID Payroll records.  System is unable to proceed with the processing of" + Environment.NewLine +
                               "the file.  To view details of error, please click INVALID PAYROLL RECORD/S button.";
                         show_message(msg);
 

@@ -257,8 +257,7 @@ namespace UPLFileCreator
                         PayrollClass.PayrollClass.recdt = this.dt;
                         this.arrange_button("UPDATE");
                         dataGridView1[0, this.rowindex].Selected = true;
-                        DataGridViewRow row = this.dataGridView1.Rows[this.rowindex];
-                        row.Selected = true;
+                        this.dataGridView1.Rows[this.rowindex].Selected = true;
                     }
                 }
                 else
@@ -389,9 +388,7 @@ namespace UPLFileCreator
             // The thread is built before the dialog is shown but started only after the user picks
             // a file. It hands the load to the form's own thread, since Mono's Windows Forms is not
             // thread-safe.
-            ThreadStart t = () => this.Invoke(new MethodInvoker(this.do_open_fastback_class));
-            Thread newThread;
-            newThread = new Thread(t);
+            Thread newThread = new Thread(() => this.Invoke(new MethodInvoker(this.do_open_fastback_class)));
             clear_text();
             this.oFile.Filter = "PAYROLL FILE (CCC FILE) |*.CCC|PAYROLL FILE (XLS FILE)|*.XLS|PAYROLL FILE (CSV FILE)|*.CSV";
             this.oFile.ShowDialog();
@@ -471,8 +468,7 @@ namespace UPLFileCreator
                     if (show_message_question("Do you want to edit this Payroll File for other Pay Date?") == true)
                     {
                         this.show_message("Payroll File Pay Date will be changed with the indicated Pay Date from Main screen.");
-                        int i = 0;
-                        for (i = 0; i <= this.dt.Rows.Count - 1; i++)
+                        for (int i = 0; i <= this.dt.Rows.Count - 1; i++)
                         {
                             // The "date" column is stored as MM/dd/yyyy text, for example
                             // "03/05/2008", the same format addRecord writes.
@@ -800,10 +796,9 @@ namespace UPLFileCreator
         /// <returns>Boolean</returns>
         private bool check_if_has_changes()
         {
-            int a = 0;
             if (this.dt != null)
             {
-                for (a = 0; a <= this.dt.Rows.Count - 1; a++)
+                for (int a = 0; a <= this.dt.Rows.Count - 1; a++)
                 {
                     // Any row that is Added, Modified or Deleted counts as pending. Since deletes are
                     // accepted at once, in practice this means adds and edits not yet exported.
@@ -1039,7 +1034,6 @@ namespace UPLFileCreator
                     this.dt.AcceptChanges();
                     show_message("You may specify your own target location.");
                     sFile.Filter = "Payroll FILE(CCC)|*.ccc";
-                    string UPSFastCheckFile;
 
                     // The suggested save name comes from the working file that matches the input
                     // type, without its extension.
@@ -1051,7 +1045,7 @@ namespace UPLFileCreator
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "CCC")
                     {
-                        UPSFastCheckFile = PayrollClass.PayrollClass.tempo_ups;
+                        string UPSFastCheckFile = PayrollClass.PayrollClass.tempo_ups;
                         PayrollClass.PayrollClass.getlength = UPSFastCheckFile;
                         sFile.FileName = get_Filename(UPSFastCheckFile.Replace(".CCC", ""));
                     }

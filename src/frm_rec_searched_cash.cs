@@ -94,10 +94,6 @@ namespace UPLFileCreator
 
         private void search_record(string recordsort, string recordtosearch)
         {
-            DataTable searchdt1 = new DataTable();
-
-            searchdt1 = PayrollClass.PayrollClass.recdt;
-
             // Quotes are doubled for the filter expression, and the trailing % makes this a prefix
             // match. For example, O'NEIL gives "Emp_Name Like 'O''NEIL%'".
             string filter = recordsort + " Like '" +  recordtosearch.Replace("'", "''") + "%'";
@@ -107,7 +103,7 @@ namespace UPLFileCreator
             // Clear removes rows but keeps tables, so after the first merge Tables[0] is reused
             // for later searches. When Select returns no rows, nothing is merged, and the grid
             // stays unbound.
-            searchedrec.Merge(searchdt1.Select(filter, sortorder));
+            searchedrec.Merge(PayrollClass.PayrollClass.recdt.Select(filter, sortorder));
 
             if (searchedrec.Tables.Count.Equals(0) || searchedrec.Tables[0].Rows.Count.Equals(0))
             {
