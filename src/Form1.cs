@@ -539,32 +539,32 @@ namespace UPLFileCreator {
                     dt.AcceptChanges();
                     show_message("You may specify your own target location.");
                     sFile.Filter = "Payroll FILE(UPS)|*.ups|Payroll FILE(TXT)|*.txt";
-                    String getLength;
+                    String working_file;
                     // The suggested save name is the temporary file's name without its extension.
                     // Any other input type falls back to tempo_pde unchanged.
                     if(PayrollClass.PayrollClass.extensionname.ToUpper()=="TXT"){
-                        getLength = PayrollClass.PayrollClass.tempo_txt;
-                        this.sFile.FileName = get_Filename(getLength.Replace(".TXT", ""));
-                        PayrollClass.PayrollClass.getlength = getLength;
+                        working_file = PayrollClass.PayrollClass.tempo_txt;
+                        this.sFile.FileName = get_Filename(working_file.Replace(".TXT", ""));
+                        PayrollClass.PayrollClass.working_file = working_file;
                     }else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "UPS") {
-                        getLength = PayrollClass.PayrollClass.tempo_ups;
-                        PayrollClass.PayrollClass.getlength = getLength;
-                        this.sFile.FileName = get_Filename(getLength.Replace(".UPS", ""));
+                        working_file = PayrollClass.PayrollClass.tempo_ups;
+                        PayrollClass.PayrollClass.working_file = working_file;
+                        this.sFile.FileName = get_Filename(working_file.Replace(".UPS", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "CSV") {
-                        getLength = PayrollClass.PayrollClass.tempo_csv;
-                        PayrollClass.PayrollClass.getlength = getLength;
-                        this.sFile.FileName = get_Filename(getLength.Replace(".CSV","") );
+                        working_file = PayrollClass.PayrollClass.tempo_csv;
+                        PayrollClass.PayrollClass.working_file = working_file;
+                        this.sFile.FileName = get_Filename(working_file.Replace(".CSV","") );
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "XLS") {
-                        getLength = PayrollClass.PayrollClass.tempo_xls;
-                        PayrollClass.PayrollClass.getlength = getLength;
-                        this.sFile.FileName = get_Filename(getLength.Replace(".XLS",""));
+                        working_file = PayrollClass.PayrollClass.tempo_xls;
+                        PayrollClass.PayrollClass.working_file = working_file;
+                        this.sFile.FileName = get_Filename(working_file.Replace(".XLS",""));
                     }
                     else {
-                        getLength = PayrollClass.PayrollClass.tempo_pde;
-                        PayrollClass.PayrollClass.getlength = getLength;
-                        this.sFile.FileName = get_Filename(getLength);
+                        working_file = PayrollClass.PayrollClass.tempo_pde;
+                        PayrollClass.PayrollClass.working_file = working_file;
+                        this.sFile.FileName = get_Filename(working_file);
                     }
                     // The filter picks the output type of the copy. The last 3 characters of the
                     // chosen name are swapped, so "PAY.txt" with filter 1 becomes "PAY.UPS"; the

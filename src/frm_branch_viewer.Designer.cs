@@ -303,7 +303,7 @@ namespace UPLFileCreator
             this.Name = "frm_branch_viewer";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Upload File Generator System";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frm_branch_viewer_Load);
             this.grpTypeSearch.ResumeLayout(false);
             this.grpTypeSearch.PerformLayout();
             this.grpGrid.ResumeLayout(false);

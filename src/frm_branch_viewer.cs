@@ -23,7 +23,7 @@ namespace UPLFileCreator
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frm_branch_viewer_Load(object sender, EventArgs e)
         {
             // The load's thread hands its work to this form's own thread (Invoke), where the grid,
             // the labels and the dialogs are worked; Mono's Windows Forms is not thread-safe.

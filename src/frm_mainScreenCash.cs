@@ -1040,25 +1040,25 @@ namespace UPLFileCreator
                     if (PayrollClass.PayrollClass.extensionname.ToUpper() == "TXT")
                     {
                         string TXTFastCheckFile = PayrollClass.PayrollClass.tempo_txt;
-                        PayrollClass.PayrollClass.getlength = TXTFastCheckFile;
+                        PayrollClass.PayrollClass.working_file = TXTFastCheckFile;
                         sFile.FileName = get_Filename(TXTFastCheckFile.Replace(".TXT", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "CCC")
                     {
                         string UPSFastCheckFile = PayrollClass.PayrollClass.tempo_ups;
-                        PayrollClass.PayrollClass.getlength = UPSFastCheckFile;
+                        PayrollClass.PayrollClass.working_file = UPSFastCheckFile;
                         sFile.FileName = get_Filename(UPSFastCheckFile.Replace(".CCC", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "CSV")
                     {
                         string CSVFastCheckFile = PayrollClass.PayrollClass.tempo_csv;
-                        PayrollClass.PayrollClass.getlength = CSVFastCheckFile;
+                        PayrollClass.PayrollClass.working_file = CSVFastCheckFile;
                         sFile.FileName = get_Filename(CSVFastCheckFile.Replace(".CSV", ""));
                     }
                     else if (PayrollClass.PayrollClass.extensionname.ToUpper() == "XLS")
                     {
                         string XLSFastCheckFile = PayrollClass.PayrollClass.tempo_xls;
-                        PayrollClass.PayrollClass.getlength = XLSFastCheckFile;
+                        PayrollClass.PayrollClass.working_file = XLSFastCheckFile;
                         sFile.FileName = get_Filename(XLSFastCheckFile.Replace(".XLS", ""));
                     }
 

@@ -37,7 +37,7 @@ namespace PayrollClass
         public static string tempo_xls = string.Empty;
         public static string tempo_pde = string.Empty;
         public static string extensionname = string.Empty;
-        public static string getlength = string.Empty;
+        public static string working_file = string.Empty;
         public static string fastback_input_type = string.Empty;
         public static string source_file = string.Empty;
         public static string rpttag = string.Empty;
