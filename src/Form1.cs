@@ -272,8 +272,7 @@ namespace UPLFileCreator {
             else{
                 // The extension is the text after the last dot of the file name, its folders
                 // left out. For "D:\in.v2\PAYROLL.ups" it is "ups"; a name without a dot has none.
-                String[] sPayrollSplit = get_Filename(oFile.FileName).Split('.');
-                PayrollClass.PayrollClass.extensionname = sPayrollSplit.Length > 1 ? sPayrollSplit[sPayrollSplit.Length - 1] : string.Empty;
+                PayrollClass.PayrollClass.extensionname = new io_file().getFileExtension(oFile.FileName);
             }
             // An empty name means the dialog was cancelled, so no load thread is started.
             if(oFile.FileName!=null && oFile.FileName!=string.Empty)
