@@ -799,9 +799,6 @@ namespace UPLFileCreator {
                     frm_recsearched.ShowDialog();
                     if (PayrollClass.PayrollClass.searched_acctno != "") {
                         rowindex=setvalue_searchedacctno();
-                        // A sorted grid's copy served to find the row; the grid's clicks read the
-                        // loaded table again.
-                        PayrollClass.PayrollClass.recdt = dt;
                         arrange_button("UPDATE");
                         dataGridView1[0, rowindex].Selected = true;
                         dataGridView1.Rows[rowindex].Selected = true;
@@ -820,55 +817,57 @@ namespace UPLFileCreator {
         /// </summary>
         private int setvalue_searchedacctno()
         {
+            // A sorted grid's copy stays local, so the shared table stays the loaded one.
+            DataTable recdt = PayrollClass.PayrollClass.recdt;
             int ctr=0;
             string[] splitname=null;
 
-            if (PayrollClass.PayrollClass.recdt != null)
+            if (recdt != null)
             {
                 // When the grid is sorted, recdt is rebuilt from its DefaultView in the same
                 // order, so the index found matches the grid row selected afterwards.
                 if (!dataGridView1.SortOrder.Equals(SortOrder.None)) {
                     if (dataGridView1.SortedColumn.HeaderText == "Payee Name") {
-                        DataView dv = PayrollClass.PayrollClass.recdt.DefaultView;
-                        PayrollClass.PayrollClass.recdt = dv.ToTable();
+                        DataView dv = recdt.DefaultView;
+                        recdt = dv.ToTable();
                     }
 
                     if (dataGridView1.SortedColumn.HeaderText == "Account Number") {
-                        DataView dv = PayrollClass.PayrollClass.recdt.DefaultView;
-                        PayrollClass.PayrollClass.recdt = dv.ToTable();
+                        DataView dv = recdt.DefaultView;
+                        recdt = dv.ToTable();
                     }
 
                     if (dataGridView1.SortedColumn.HeaderText == "Amount") {
-                        DataView dv = PayrollClass.PayrollClass.recdt.DefaultView;
-                        PayrollClass.PayrollClass.recdt = dv.ToTable();
+                        DataView dv = recdt.DefaultView;
+                        recdt = dv.ToTable();
                     }
                 }
 
-                for (int i = 0; i <= PayrollClass.PayrollClass.recdt.Rows.Count - 1; i++)
+                for (int i = 0; i <= recdt.Rows.Count - 1; i++)
                 {
                     // The search text is padded to 16 digits to match how accounts are stored.
-                    if (PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString() == PayrollClass.PayrollClass.searched_acctno.PadLeft(16, '0'))
+                    if (recdt.Rows[i]["accountno"].ToString() == PayrollClass.PayrollClass.searched_acctno.PadLeft(16, '0'))
                     {
                         ctr = i;
                         // Only the final if/else sets the shown value. When the first six digits
                         // are zero the last 10 characters are shown, otherwise all 16.
-                        if (Convert.ToInt64(PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(0, 2)) != 0)
+                        if (Convert.ToInt64(recdt.Rows[i]["accountno"].ToString().Substring(0, 2)) != 0)
                         {
-                            tAccountNo.Text = PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(0, 16);
+                            tAccountNo.Text = recdt.Rows[i]["accountno"].ToString().Substring(0, 16);
                         }
-                        if (Convert.ToInt64(PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(0, 4)) == 0)
+                        if (Convert.ToInt64(recdt.Rows[i]["accountno"].ToString().Substring(0, 4)) == 0)
                         {
-                            tAccountNo.Text = PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(4, 12);
+                            tAccountNo.Text = recdt.Rows[i]["accountno"].ToString().Substring(4, 12);
                         }
-                        if (Convert.ToInt64(PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(0, 6)) == 0)
+                        if (Convert.ToInt64(recdt.Rows[i]["accountno"].ToString().Substring(0, 6)) == 0)
                         {
-                            tAccountNo.Text = PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(6, 10);
+                            tAccountNo.Text = recdt.Rows[i]["accountno"].ToString().Substring(6, 10);
                         }
                         else
-                            tAccountNo.Text = PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString();
-                        if (PayrollClass.PayrollClass.recdt.Rows[i]["Emp_name"].ToString() != null)
+                            tAccountNo.Text = recdt.Rows[i]["accountno"].ToString();
+                        if (recdt.Rows[i]["Emp_name"].ToString() != null)
                         {
-                            splitname = PayrollClass.PayrollClass.input_validator.convert_name_to_array(PayrollClass.PayrollClass.recdt.Rows[i]["Emp_name"].ToString());
+                            splitname = PayrollClass.PayrollClass.input_validator.convert_name_to_array(recdt.Rows[i]["Emp_name"].ToString());
                         }
                         // The name is split at the comma written by addRecord, so index 0 is the
                         // last name and index 1 is the first name.
@@ -878,9 +877,9 @@ namespace UPLFileCreator {
                             tFname.Text = splitname[1].Trim();
                             // ".00" is how a zero amount looks after "#,###.00" formatting. The
                             // amount box is then left as it was.
-                            if (PayrollClass.PayrollClass.recdt.Rows[i]["Amount"].ToString() != ".00")
+                            if (recdt.Rows[i]["Amount"].ToString() != ".00")
                             {
-                                tAmount.Text = PayrollClass.PayrollClass.input_validator.convert_validamount(PayrollClass.PayrollClass.recdt.Rows[i]["Amount"].ToString());
+                                tAmount.Text = PayrollClass.PayrollClass.input_validator.convert_validamount(recdt.Rows[i]["Amount"].ToString());
                             }
                         }
                     }

@@ -252,9 +252,6 @@ namespace UPLFileCreator
                     if (PayrollClass.PayrollClass.searched_acctno != "")
                     {
                         this.rowindex = setvalue_searchedacctno();
-                        // A sorted grid's copy served to find the row; the grid's clicks read the
-                        // loaded table again.
-                        PayrollClass.PayrollClass.recdt = this.dt;
                         this.arrange_button("UPDATE");
                         dataGridView1[0, this.rowindex].Selected = true;
                         this.dataGridView1.Rows[this.rowindex].Selected = true;
@@ -939,8 +936,10 @@ namespace UPLFileCreator
         /// <returns></returns>
         private int setvalue_searchedacctno()
         {
+            // A sorted grid's copy stays local, so the shared table stays the loaded one.
+            DataTable recdt = PayrollClass.PayrollClass.recdt;
             int cnt = 0;
-            if (PayrollClass.PayrollClass.recdt != null)
+            if (recdt != null)
             {
                 // When the grid is sorted, the DefaultView is copied into a new table in view
                 // order. That way the index found below matches the grid row index used by the
@@ -949,52 +948,52 @@ namespace UPLFileCreator
                 {
                     if (dataGridView1.SortedColumn.HeaderText == "Payee Name")
                     {
-                        DataView recsort = PayrollClass.PayrollClass.recdt.DefaultView;
-                        PayrollClass.PayrollClass.recdt = recsort.ToTable();
+                        DataView recsort = recdt.DefaultView;
+                        recdt = recsort.ToTable();
                     }
                     if (dataGridView1.SortedColumn.HeaderText == "Account Number")
                     {
-                        DataView recsort = PayrollClass.PayrollClass.recdt.DefaultView;
-                        PayrollClass.PayrollClass.recdt = recsort.ToTable();
+                        DataView recsort = recdt.DefaultView;
+                        recdt = recsort.ToTable();
                     }
                     if (dataGridView1.SortedColumn.HeaderText == "Amount")
                     {
-                        DataView recsort = PayrollClass.PayrollClass.recdt.DefaultView;
-                        PayrollClass.PayrollClass.recdt = recsort.ToTable();
+                        DataView recsort = recdt.DefaultView;
+                        recdt = recsort.ToTable();
                     }
                 }
-                for (int i = 0; i <= PayrollClass.PayrollClass.recdt.Rows.Count - 1; i++)
+                for (int i = 0; i <= recdt.Rows.Count - 1; i++)
                 {
                     // The search key is padded to 12 characters before comparing, so stored
                     // numbers must be 12 characters long to match. For example, "1234" is compared
                     // as "000000001234".
-                    if (PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString() == PayrollClass.PayrollClass.searched_acctno.PadLeft(12, '0'))
+                    if (recdt.Rows[i]["accountno"].ToString() == PayrollClass.PayrollClass.searched_acctno.PadLeft(12, '0'))
                     {
                         // If no row matches, 0 is returned, and the caller selects the first row.
                         cnt = i;
                         string[] name_splitter = null;
                         // A 12-character number that starts with "00" is shown without the prefix.
                         // For example, "001234567890" shows as "1234567890".
-                        if (PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(0, 2).Equals("00"))
+                        if (recdt.Rows[i]["accountno"].ToString().Substring(0, 2).Equals("00"))
                         {
-                            tAccountNo.Text = PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString().Substring(2, 10);
+                            tAccountNo.Text = recdt.Rows[i]["accountno"].ToString().Substring(2, 10);
                         }
                         else
                         {
-                            tAccountNo.Text = PayrollClass.PayrollClass.recdt.Rows[i]["accountno"].ToString();
+                            tAccountNo.Text = recdt.Rows[i]["accountno"].ToString();
                         }
 
-                        if (PayrollClass.PayrollClass.recdt.Rows[i]["Emp_name"].ToString() != null)
+                        if (recdt.Rows[i]["Emp_name"].ToString() != null)
                         {
-                            name_splitter = PayrollClass.PayrollClass.input_validator.convert_name_to_array(PayrollClass.PayrollClass.recdt.Rows[i]["Emp_name"].ToString());
+                            name_splitter = PayrollClass.PayrollClass.input_validator.convert_name_to_array(recdt.Rows[i]["Emp_name"].ToString());
                         }
                         if (name_splitter != null)
                         {
                             tLName.Text = name_splitter[0].Trim();
                             tFname.Text = name_splitter[1].Trim();
-                            if (PayrollClass.PayrollClass.recdt.Rows[i]["Amount"].ToString() != ".00")
+                            if (recdt.Rows[i]["Amount"].ToString() != ".00")
                             {
-                                tAmount.Text = PayrollClass.PayrollClass.input_validator.convert_validamount(PayrollClass.PayrollClass.recdt.Rows[i]["Amount"].ToString());
+                                tAmount.Text = PayrollClass.PayrollClass.input_validator.convert_validamount(recdt.Rows[i]["Amount"].ToString());
                             }
                         }
                     }
